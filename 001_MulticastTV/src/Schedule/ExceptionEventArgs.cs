@@ -1,0 +1,6 @@
+namespace Schedule {
+	/// <summary>
+	/// Event handler that receives the sender and an ExceptionEventArgs.
+	/// </summary>
+	public delegate void ExceptionEventHandler(object sender, ExceptionEventArgs Args);
+}
