@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using Create.Microsoft.Samples.TreeView;
 using System.Threading;
 using PlugInterface;
 using System.Xml.Serialization;

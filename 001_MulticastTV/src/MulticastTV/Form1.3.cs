@@ -9,11 +9,8 @@ using System.Timers;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using IPAddressControlLib;
-using SplitButton;
 using System.Data;
 using System.Data.SqlClient;
-using mtvlib;
 using System.Resources;
 
 namespace MulticastTV

@@ -11,7 +11,6 @@ namespace  MulticastTV
     using System.Timers;
     using System.Windows.Forms;
     using System.Xml.XPath;
-    using ToolStripFloat;
     using VideoLan;
 
     public partial class Form1 : Form

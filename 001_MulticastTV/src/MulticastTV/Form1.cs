@@ -7,8 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography.X509Certificates;
-using SplitButton;
-using IPAddressControlLib;
 using MulticastTV.Properties;
 
 namespace MulticastTV

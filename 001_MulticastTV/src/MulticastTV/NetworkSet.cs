@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using IPAddressControlLib;
 using System.Net;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
@@ -142,6 +141,9 @@ namespace MulticastTV
                     }
                     return;
                 }
+            }
+            catch (ArgumentException)
+            {   // Mono reports a failed join (a unicast address) this way; the socket still receives.
             }
             // The first datagram is awaited before the file is created, so no file is written if
             // nothing arrives within the timeout.

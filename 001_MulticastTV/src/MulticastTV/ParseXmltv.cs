@@ -202,7 +202,7 @@ namespace MulticastTV {
                     }
                         //actors
                     else if (nav2.Name == "actor") {
-                        if(info[7] != "") {
+                        if(info[7] == "") {
                             info[7] = MLmessages.Actors+": ";
                         }
                         if (info[8] == "") {
@@ -213,7 +213,7 @@ namespace MulticastTV {
                     }
                         //director
                     else if (nav2.Name == "director") {
-                        if (info[5] != "") {
+                        if (info[5] == "") {
                             info[5] = MLmessages.Director + ": ";
                         }
                         if (info[6] == "") {

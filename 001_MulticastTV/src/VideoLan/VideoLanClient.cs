@@ -116,7 +116,7 @@ namespace VideoLan
             IntPtr p_mdp = LibVlcMediaPlayer.libvlc_media_player_new(p_instance);
             // Setting the window before wrapping makes video draw inside the parent instead of a
             // separate window.
-            LibVlcMediaPlayer.libvlc_media_player_set_hwnd(p_mdp, parent);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) LibVlcVideo.libvlc_media_player_set_xwindow(p_mdp, (uint)parent); else LibVlcMediaPlayer.libvlc_media_player_set_hwnd(p_mdp, parent);
             return new VlcMediaPlayer(this, p_mdp);
         }
 
@@ -133,7 +133,7 @@ namespace VideoLan
         {
             // This player is created from the media handle, not from p_instance.
             IntPtr p_mdp = LibVlcMediaPlayer.libvlc_media_player_new_from_media(media.p_media);
-            LibVlcMediaPlayer.libvlc_media_player_set_hwnd(p_mdp, parent);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) LibVlcVideo.libvlc_media_player_set_xwindow(p_mdp, (uint)parent); else LibVlcMediaPlayer.libvlc_media_player_set_hwnd(p_mdp, parent);
             return new VlcMediaPlayer(this, p_mdp);
         }
 
@@ -164,7 +164,7 @@ namespace VideoLan
             // The list player holds no window itself. It gets one only through this plain player,
             // so both handles go to the wrapper.
             IntPtr mp = LibVlcMediaPlayer.libvlc_media_player_new(p_instance);
-            LibVlcMediaPlayer.libvlc_media_player_set_hwnd(mp, parent);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) LibVlcVideo.libvlc_media_player_set_xwindow(mp, (uint)parent); else LibVlcMediaPlayer.libvlc_media_player_set_hwnd(mp, parent);
             IntPtr p_mlp = LibVlcMediaListPlayer.libvlc_media_list_player_new(p_instance);
             return new VlcMediaListPlayer(this, playlist, p_mlp, mp);
         }

@@ -1,0 +1,110 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MulticastTV.Tests
+{
+    /// <summary>
+    /// The main window as it starts: its tree, the filter box and the channel table overlay.
+    /// </summary>
+    public class Form1Tests
+    {
+        static object Field(Form1 form, string name)
+        {
+            return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(Form1 form, string name, params object[] args)
+        {
+            typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Three channels in groups News, Sport and Movies (Beta in two of them), Alpha a favourite;
+        /// the window opens normally on "@All" without tuning a channel.
+        /// </summary>
+        static Form1 Open()
+        {
+            DataTable t = ChannelTable.menu.Tables["Menu"];
+            t.Clear();
+            t.Rows.Add("udp://@127.0.0.1:5001", 1, "Alpha News", "News", "eng", true, false, "");
+            t.Rows.Add("udp://@127.0.0.1:5002", 2, "Beta Sport", "Sport,News", "eng", false, false, "");
+            t.Rows.Add("udp://@127.0.0.1:5003", 3, "Gamma Movies", "Movies", "", false, false, "");
+            // As Main writes them before the window opens.
+            Globals.vlcargs = (string[])typeof(StandBy).GetMethod("vlcArguments", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Properties.Settings.Default.LastNode = "@All";
+            Properties.Settings.Default.LastChannelNumber = 0;
+            Properties.Settings.Default.FullScreen = false;
+            Properties.Settings.Default.WindowMode = false;
+            Properties.Settings.Default.SwapPanels = false;
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static string[] Children(TreeNode node)
+        {
+            string[] names = new string[node.Nodes.Count];
+            for (int i = 0; i < node.Nodes.Count; i++)
+                names[i] = ((ChannelData)node.Nodes[i].Tag).Name;
+            return names;
+        }
+
+        [Fact]
+        public void TreeShowsFavAllAndGroupsWithTheirChannels()
+        {
+            using (Form1 form = Open())
+            {
+                TreeView tree = (TreeView)Field(form, "treeView1");
+                Assert.Equal(5, tree.Nodes.Count);
+                Assert.Equal("@Fav", tree.Nodes[0].Text);
+                Assert.Equal("@All", tree.Nodes[1].Text);
+                Assert.Equal(new[] { "Alpha News" }, Children(tree.Nodes["@Fav"]));
+                Assert.Equal(new[] { "Alpha News", "Beta Sport", "Gamma Movies" }, Children(tree.Nodes["@All"]));
+                Assert.Equal(new[] { "Alpha News", "Beta Sport" }, Children(tree.Nodes["News"]));
+                Assert.Equal(new[] { "Beta Sport" }, Children(tree.Nodes["Sport"]));
+                Assert.Equal("News", ((ChannelData)tree.Nodes["News"].Nodes[1].Tag).Node);
+            }
+        }
+
+        [Fact]
+        public void FilterBoxNarrowsTheTree()
+        {
+            using (Form1 form = Open())
+            {
+                ((TextBox)Field(form, "textBox1")).Text = "sport";
+                TreeView tree = (TreeView)Field(form, "treeView1");
+                Assert.Equal(new[] { "Beta Sport" }, Children(tree.Nodes["@All"]));
+                Assert.Equal(new[] { "Beta Sport" }, Children(tree.Nodes["News"]));
+                Assert.Empty(Children(tree.Nodes["Movies"]));
+            }
+        }
+
+        [Fact]
+        public void TableMovesBetweenRowsAndGroupsAndTunesTheSelectedRow()
+        {
+            using (Form1 form = Open())
+            {
+                DataGridView grid = (DataGridView)Field(form, "dataGridView1");
+                Call(form, "showchannelTable");
+                Call(form, "table_UP");
+                Assert.Equal("Gamma Movies", grid.SelectedRows[0].Cells[2].Value);
+                Call(form, "table_DOWN");
+                Call(form, "table_DOWN");
+                Assert.Equal("Beta Sport", grid.SelectedRows[0].Cells[2].Value);
+                Call(form, "table_ENTER", "DATAGRID");
+                ChannelData cd = (ChannelData)Field(form, "curcd");
+                Assert.Equal("Beta Sport", cd.Name);
+                Assert.Equal("udp://@127.0.0.1:5002", cd.Ip);
+                Assert.Equal("@All", cd.Node);
+
+                for (int i = 0; i < 5 && (string)grid.Columns[2].HeaderCell.Tag != "News"; i++)
+                    Call(form, "table_RIGHT");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("Alpha News", grid.Rows[0].Cells[2].Value);
+            }
+        }
+    }
+}

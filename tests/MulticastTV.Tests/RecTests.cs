@@ -1,0 +1,153 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MulticastTV.Tests
+{
+    public class RecTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "mtv-rec-" + Guid.NewGuid().ToString("N"));
+        DataTable table = RecTableContainer.dt.Tables["Recordings"];
+
+        public RecTests()
+        {
+            Directory.CreateDirectory(dir);
+            Properties.Settings.Default.RecFolder = dir;
+            Globals.interfaceip = "127.0.0.1";
+            Globals.vlcargs = new string[0];
+            Globals.RecInstanceCount = 0;
+        }
+
+        public void Dispose()
+        {
+            table.Rows.Clear();
+            Properties.Settings.Default.Reload();
+        }
+
+        static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        long RecordedBytes()
+        {
+            long size = 0;
+            foreach (FileInfo f in new DirectoryInfo(dir).GetFiles())
+                size += f.Length;
+            return size;
+        }
+
+        static object Field(object o, string name)
+        {
+            return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        [Fact]
+        public void RecordNowMenuWritesAGrowingFileInTheFormatAndStops()
+        {
+            Properties.Settings.Default.RecRaw = false;
+            Properties.Settings.Default.RecordingFormat = "ts";
+            using (TestMedia.StartUdpStream(45071))
+            using (Form1 form = new Form1())
+            {
+                typeof(Form1).GetField("curcd", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(form, new ChannelData("127.0.0.1:45071", "Rec now", 1, "@All", false, false));
+                ToolStripMenuItem item = (ToolStripMenuItem)Field(form, "recordNowF7ToolStripMenuItem");
+
+                item.PerformClick();
+                Pump(4000);
+                long first = RecordedBytes();
+                Pump(2000);
+                long second = RecordedBytes();
+                Assert.Equal(1, Globals.RecInstanceCount);
+                Assert.True(((Label)Field(form, "label1")).Visible);
+
+                item.PerformClick();
+                Pump(1000);
+                long stopped = RecordedBytes();
+                Pump(1500);
+
+                Assert.True(first > 0 && second > first, first + " then " + second);
+                Assert.Equal(stopped, RecordedBytes());
+                Assert.Single(Directory.GetFiles(dir, "Rec now *.ts"));
+                Assert.Equal(0, Globals.RecInstanceCount);
+                Assert.False(((Label)Field(form, "label1")).Visible);
+                Assert.Null(Field(form, "vlc_rec"));
+            }
+        }
+
+        [Fact]
+        public void ScheduledRowRecordsBetweenItsTimesAndMovesItsStatus()
+        {
+            using (TestMedia.StartUdpStream(45072))
+            {
+                DateTime now = DateTime.Now;
+                DataRow row = table.Rows.Add(now.AddSeconds(2), now.AddSeconds(5), "Sched", 0, String.Empty, "127.0.0.1:45072", "pending", "");
+                StandBy.loadTimerJobs();
+
+                Pump(1000);
+                Assert.Equal("pending", row["Status"]);
+                Assert.Equal(0L, RecordedBytes());
+                Pump(2500);
+                Assert.Equal("recording", row["Status"]);
+                Assert.Equal(1, Globals.RecInstanceCount);
+                Pump(3500);
+                Assert.Equal("finished", row["Status"]);
+                Assert.Equal(0, Globals.RecInstanceCount);
+                Pump(1000);
+                long size = RecordedBytes();
+                Pump(1000);
+                Assert.True(size > 0);
+                Assert.Equal(size, RecordedBytes());
+            }
+        }
+
+        [Fact]
+        public void RowWhoseTimesArePastIsNotStarted()
+        {
+            using (TestMedia.StartUdpStream(45073))
+            {
+                DateTime now = DateTime.Now;
+                DataRow row = table.Rows.Add(now.AddMinutes(-10), now.AddSeconds(-1), "Past", 0, String.Empty, "127.0.0.1:45073", "pending", "");
+                StandBy.loadTimerJobs();
+                Pump(2500);
+
+                Assert.Equal("pending", row["Status"]);
+                Assert.Equal(DBNull.Value, row["object"]);
+                Assert.Equal(0L, RecordedBytes());
+            }
+        }
+
+        [Fact]
+        public void RowRemovedInRecordingTableDoesNotRecord()
+        {
+            using (TestMedia.StartUdpStream(45074))
+            {
+                DateTime now = DateTime.Now;
+                table.Rows.Add(now.AddSeconds(2), now.AddSeconds(5), "Removed", 0, String.Empty, "127.0.0.1:45074", "pending", "");
+                StandBy.loadTimerJobs();
+                using (RecForm form = new RecForm(Application.StartupPath))
+                {
+                    form.Show();
+                    Pump(200);
+                    DataGridView grid = (DataGridView)form.Controls["dataGridView1"];
+                    grid.Rows[0].Selected = true;
+                    ((Button)form.Controls["button1"]).PerformClick();
+                    Assert.Empty(table.Rows);
+                }
+                Pump(4000);
+                Assert.Equal(0L, RecordedBytes());
+                Assert.Equal(0, Globals.RecInstanceCount);
+            }
+        }
+    }
+}
