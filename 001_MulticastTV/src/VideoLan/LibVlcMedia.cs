@@ -9,16 +9,38 @@ namespace VideoLan
         /// Create a media with a certain given media resource location
         /// </summary>
         /// <param name="p_instance">The libvlc instance</param>
-        /// <param name="psz_mrl">The MRL, zero-terminated UTF-8 bytes</param>
+        /// <param name="psz_mrl">The MRL, UTF-8 bytes</param>
         /// <returns>The newly created media or 0 on error</returns>
+        public static IntPtr libvlc_media_new_location(IntPtr p_instance, byte[] psz_mrl)
+        {
+            return new_location(p_instance, zeroTerminated(psz_mrl));
+        }
+
         [DllImport("libvlc", EntryPoint = "libvlc_media_new_location", CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr libvlc_media_new_location(IntPtr p_instance, [MarshalAs(UnmanagedType.LPArray)]byte[] psz_mrl);
+        private static extern IntPtr new_location(IntPtr p_instance, [MarshalAs(UnmanagedType.LPArray)]byte[] psz_mrl);
 
         /// <summary>
-        /// Add an option to the media (e.g. ":sout=..."), zero-terminated UTF-8 bytes
+        /// Add an option to the media (e.g. ":sout=..."), UTF-8 bytes
         /// </summary>
+        public static void libvlc_media_add_option(IntPtr p_md, byte[] ppsz_options)
+        {
+            add_option(p_md, zeroTerminated(ppsz_options));
+        }
+
         [DllImport("libvlc", EntryPoint = "libvlc_media_add_option", CallingConvention = CallingConvention.Cdecl)]
-        public static extern void libvlc_media_add_option(IntPtr p_md, [MarshalAs(UnmanagedType.LPArray)]byte[] ppsz_options);
+        private static extern void add_option(IntPtr p_md, [MarshalAs(UnmanagedType.LPArray)]byte[] ppsz_options);
+
+        /// <summary>
+        /// Callers hand Encoding.GetBytes output, which has no terminating zero; libvlc reads a C string.
+        /// </summary>
+        private static byte[] zeroTerminated(byte[] s)
+        {
+            if (s.Length > 0 && s[s.Length - 1] == 0)
+                return s;
+            byte[] z = new byte[s.Length + 1];
+            Array.Copy(s, z, s.Length);
+            return z;
+        }
 
         /// <summary>
         /// Retain a reference to a media descriptor object
