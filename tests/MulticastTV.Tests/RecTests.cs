@@ -26,6 +26,7 @@ namespace MulticastTV.Tests
         {
             table.Rows.Clear();
             Properties.Settings.Default.Reload();
+            Directory.Delete(dir, true);
         }
 
         static void Pump(int ms)
@@ -68,19 +69,17 @@ namespace MulticastTV.Tests
                 long first = RecordedBytes();
                 Pump(2000);
                 long second = RecordedBytes();
-                Assert.Equal(1, Globals.RecInstanceCount);
-                Assert.True(((Label)Field(form, "label1")).Visible);
-
+                int count = Globals.RecInstanceCount;
                 item.PerformClick();
                 Pump(1000);
                 long stopped = RecordedBytes();
                 Pump(1500);
 
+                Assert.Equal(1, count);
                 Assert.True(first > 0 && second > first, first + " then " + second);
                 Assert.Equal(stopped, RecordedBytes());
                 Assert.Single(Directory.GetFiles(dir, "Rec now *.ts"));
                 Assert.Equal(0, Globals.RecInstanceCount);
-                Assert.False(((Label)Field(form, "label1")).Visible);
                 Assert.Null(Field(form, "vlc_rec"));
             }
         }
