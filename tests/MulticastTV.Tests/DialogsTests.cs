@@ -84,9 +84,11 @@ namespace MulticastTV.Tests
         [Fact]
         public void GroupsKeepEachNameOnce()
         {
+            // The file and table are named after the culture, which has no tag where none is set (LANG unset).
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             Channels();
             new ExportGroups().Start();
-            string tag = System.Threading.Thread.CurrentThread.CurrentCulture.IetfLanguageTag;
+            string tag = "en-US";
             DataSet ds = new DataSet();
             ds.ReadXml(Application.CommonAppDataPath + @"\..\groups_" + tag + "_utf8.xml");
             Assert.Equal(2, ds.Tables[tag].Rows.Count);
@@ -133,14 +135,25 @@ namespace MulticastTV.Tests
                 DateTime until = DateTime.Now.AddSeconds(60);
                 while ((form.progressBar1.Value < 100 || !form.button1.Enabled) && DateTime.Now < until)
                 {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
+                    Pump();
                 }
                 Assert.Equal(100, form.progressBar1.Value);
                 Assert.True(form.button1.Enabled);
+                // Transcode's last Invoke comes after the one that re-enables button1: let it through before closing.
+                until = DateTime.Now.AddSeconds(1);
+                while (DateTime.Now < until)
+                {
+                    Pump();
+                }
                 form.Close();
             }
             Assert.True(new FileInfo(output).Length > 100000);
+        }
+
+        static void Pump()
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -28,8 +29,7 @@ namespace MulticastTV
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            selectInterface();
-            Globals.vlcargs = vlcArguments();
+            prepare();
 
             sysTrayMenu = new ContextMenu();
             sysTrayMenu.MenuItems.Add("Open", new EventHandler(open_Click));
@@ -47,6 +47,24 @@ namespace MulticastTV
             showMainForm();
             Application.Run();
             trayIcon.Visible = false;
+            Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// What everything after the start reads: the settings, the interface, the libVLC
+        /// arguments and the lock password.
+        /// </summary>
+        internal static void prepare()
+        {
+            // Mono's Save() throws on a Keys setting that was never read while no user.config
+            // exists yet, so every value is read once here.
+            foreach (SettingsPropertyValue value in Properties.Settings.Default.PropertyValues)
+            {
+                object read = value.PropertyValue;
+            }
+            selectInterface();
+            Globals.vlcargs = vlcArguments();
+            PasswordEncription.decrypt();
         }
 
         /// <summary>

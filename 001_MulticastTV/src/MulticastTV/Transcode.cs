@@ -86,6 +86,8 @@ namespace MulticastTV
                                 "--sout-deinterlace-mode="+MulticastTV.Properties.Settings.Default.VideoDeinterlaceMethodV1,
 								force_deinterlace
                                 };
+			// --dummy-quiet and --no-high-priority exist only in libVLC's Windows builds; elsewhere libvlc_new refuses them.
+			if (Environment.OSVersion.Platform == PlatformID.Unix) opts = Array.FindAll(opts, o => o != "--dummy-quiet" && o != "--no-high-priority");
 
 			// Four chains depending on which tracks are re-encoded; with neither, the stream is
 			// only remuxed into the new container.
