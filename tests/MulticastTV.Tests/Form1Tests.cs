@@ -22,7 +22,7 @@ namespace MulticastTV.Tests
 
         /// <summary>
         /// Three channels in groups News, Sport and Movies (Beta in two of them), Alpha a favourite;
-        /// the window opens normally on "@All" without tuning a channel.
+        /// the window opens normally with Beta, last picked from News, as the last channel.
         /// </summary>
         static Form1 Open()
         {
@@ -32,9 +32,9 @@ namespace MulticastTV.Tests
             t.Rows.Add("udp://@127.0.0.1:5002", 2, "Beta Sport", "Sport,News", "eng", false, false, "");
             t.Rows.Add("udp://@127.0.0.1:5003", 3, "Gamma Movies", "Movies", "", false, false, "");
             // As Main writes them before the window opens.
-            Globals.vlcargs = (string[])typeof(StandBy).GetMethod("vlcArguments", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            Properties.Settings.Default.LastNode = "@All";
-            Properties.Settings.Default.LastChannelNumber = 0;
+            StandBy.prepare();
+            Properties.Settings.Default.LastNode = "News";
+            Properties.Settings.Default.LastChannelNumber = 2;
             Properties.Settings.Default.FullScreen = false;
             Properties.Settings.Default.WindowMode = false;
             Properties.Settings.Default.SwapPanels = false;
@@ -42,6 +42,13 @@ namespace MulticastTV.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        static void Close(Form1 form)
+        {
+            StandBy.toTray = true;
+            form.Close();
+            form.Dispose();
         }
 
         static string[] Children(TreeNode node)
@@ -55,7 +62,8 @@ namespace MulticastTV.Tests
         [Fact]
         public void TreeShowsFavAllAndGroupsWithTheirChannels()
         {
-            using (Form1 form = Open())
+            Form1 form = Open();
+            try
             {
                 TreeView tree = (TreeView)Field(form, "treeView1");
                 Assert.Equal(5, tree.Nodes.Count);
@@ -66,13 +74,18 @@ namespace MulticastTV.Tests
                 Assert.Equal(new[] { "Alpha News", "Beta Sport" }, Children(tree.Nodes["News"]));
                 Assert.Equal(new[] { "Beta Sport" }, Children(tree.Nodes["Sport"]));
                 Assert.Equal("News", ((ChannelData)tree.Nodes["News"].Nodes[1].Tag).Node);
+                // the last channel is selected and tuned
+                Assert.Same(tree.Nodes["News"].Nodes[1], tree.SelectedNode);
+                Assert.Same(tree.SelectedNode.Tag, Field(form, "curcd"));
             }
+            finally { Close(form); }
         }
 
         [Fact]
         public void FilterBoxNarrowsTheTree()
         {
-            using (Form1 form = Open())
+            Form1 form = Open();
+            try
             {
                 ((TextBox)Field(form, "textBox1")).Text = "sport";
                 TreeView tree = (TreeView)Field(form, "treeView1");
@@ -80,31 +93,34 @@ namespace MulticastTV.Tests
                 Assert.Equal(new[] { "Beta Sport" }, Children(tree.Nodes["News"]));
                 Assert.Empty(Children(tree.Nodes["Movies"]));
             }
+            finally { Close(form); }
         }
 
         [Fact]
         public void TableMovesBetweenRowsAndGroupsAndTunesTheSelectedRow()
         {
-            using (Form1 form = Open())
+            Form1 form = Open();
+            try
             {
                 DataGridView grid = (DataGridView)Field(form, "dataGridView1");
                 Call(form, "showchannelTable");
+                Assert.Equal("News", grid.Columns[2].HeaderCell.Tag);
                 Call(form, "table_UP");
-                Assert.Equal("Gamma Movies", grid.SelectedRows[0].Cells[2].Value);
-                Call(form, "table_DOWN");
-                Call(form, "table_DOWN");
                 Assert.Equal("Beta Sport", grid.SelectedRows[0].Cells[2].Value);
+                Call(form, "table_DOWN");
+                Assert.Equal("Alpha News", grid.SelectedRows[0].Cells[2].Value);
                 Call(form, "table_ENTER", "DATAGRID");
                 ChannelData cd = (ChannelData)Field(form, "curcd");
-                Assert.Equal("Beta Sport", cd.Name);
-                Assert.Equal("udp://@127.0.0.1:5002", cd.Ip);
-                Assert.Equal("@All", cd.Node);
+                Assert.Equal("Alpha News", cd.Name);
+                Assert.Equal("udp://@127.0.0.1:5001", cd.Ip);
+                Assert.Equal("News", cd.Node);
 
-                for (int i = 0; i < 5 && (string)grid.Columns[2].HeaderCell.Tag != "News"; i++)
+                for (int i = 0; i < 5 && (string)grid.Columns[2].HeaderCell.Tag != "@All"; i++)
                     Call(form, "table_RIGHT");
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal("Alpha News", grid.Rows[0].Cells[2].Value);
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal("Gamma Movies", grid.Rows[2].Cells[2].Value);
             }
+            finally { Close(form); }
         }
     }
 }

@@ -28,7 +28,7 @@ namespace MulticastTV.Tests
             Properties.Settings.Default.FullScreen = false;
             Properties.Settings.Default.WindowMode = false;
             // the libVLC arguments as Main writes them
-            Globals.vlcargs = (string[])typeof(StandBy).GetMethod("vlcArguments", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            StandBy.prepare();
             Form1 f = new Form1();
             f.Show();
             Pump(200);

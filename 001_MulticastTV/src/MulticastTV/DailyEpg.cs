@@ -187,6 +187,7 @@ namespace MulticastTV
                 return;
             detailsLabel.Text = info[0] + "\n" + info[4] + "  " + info[1] + "\n\n" + info[2] + "\n\n"
                 + info[5] + info[6] + "\n" + info[7] + info[8];
+            sizeDetails();
             detailsPanel.AutoScrollPosition = new Point(0, 0);
         }
 
@@ -252,7 +253,17 @@ namespace MulticastTV
             int top = channelLabel.Bottom;
             table.SetBounds(h, top, width * s.EPGDetailsWidth / 100, Math.Max(0, ClientSize.Height - top - v));
             detailsPanel.SetBounds(table.Right + h, top, width - table.Width, table.Height);
-            detailsLabel.MaximumSize = new Size(Math.Max(1, detailsPanel.ClientSize.Width - SystemInformation.VerticalScrollBarWidth), 0);
+            sizeDetails();
+        }
+
+        /// <summary>
+        /// The details text wraps at the panel width and grows downwards; the panel scrolls it.
+        /// </summary>
+        private void sizeDetails()
+        {
+            int width = Math.Max(1, detailsPanel.ClientSize.Width - SystemInformation.VerticalScrollBarWidth);
+            detailsLabel.Size = TextRenderer.MeasureText(detailsLabel.Text, detailsLabel.Font, new Size(width, 0), TextFormatFlags.WordBreak);
+            detailsLabel.Width = width;
         }
 
         private void InitializeComponent()
@@ -285,7 +296,6 @@ namespace MulticastTV
             this.table.SelectionChanged += new EventHandler(this.table_SelectionChanged);
 
             this.detailsPanel.AutoScroll = true;
-            this.detailsLabel.AutoSize = true;
             this.detailsLabel.Location = new Point(0, 0);
             this.detailsPanel.Controls.Add(this.detailsLabel);
 

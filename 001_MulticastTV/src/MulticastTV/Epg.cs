@@ -24,27 +24,25 @@ namespace MulticastTV
         private static string docFile = null;
         private static DateTime docTime;
 
-        private Thread worker;
-        private bool cleaned = false;
+        private volatile bool cleaned = false;
 
         public Epg() { }
 
         public void start(string channelName, epgResult result)
         {
             cleaned = false;
-            worker = new Thread(delegate() { fetch(channelName, result); });
+            Thread worker = new Thread(delegate() { fetch(channelName, result); });
             worker.IsBackground = true;
             worker.Start();
         }
 
         /// <summary>
-        /// Stops the running request; no Finished follows.
+        /// Stops the running requests: they end without Finished. The threads are background ones
+        /// and are not aborted, so the shared parser and the names file are never left half done.
         /// </summary>
         public void Clean()
         {
             cleaned = true;
-            if (worker != null && worker.IsAlive)
-                worker.Abort();
         }
 
         private void fetch(string channelName, epgResult result)
@@ -56,6 +54,8 @@ namespace MulticastTV
                 string id = null;
                 lock (xmltv)
                 {
+                    if (cleaned)
+                        return;
                     if (source == XMLTV)
                     {
                         // A new or rewritten file is read again.
@@ -89,7 +89,6 @@ namespace MulticastTV
                         programmes = plugin.Instance.Parse(channelName, id);
                 }
             }
-            catch (ThreadAbortException) { return; }
             catch (Exception) { }
 
             result.EpgData = programmes;
@@ -99,7 +98,6 @@ namespace MulticastTV
                 if (!cleaned && handler != null)
                     handler(result);
             }
-            catch (ThreadAbortException) { }
             catch (ObjectDisposedException) { }
             catch (InvalidOperationException) { }
         }

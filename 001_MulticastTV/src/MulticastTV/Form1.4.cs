@@ -74,7 +74,7 @@ namespace  MulticastTV
             this.Close();
         }
         private void saveFormSettings() {
-            if (Properties.Settings.Default.RememberLastSelectedChan)
+            if (Properties.Settings.Default.RememberLastSelectedChan && curcd != null)
             {
                 // curcd must not be null when remembering is on.
                 Properties.Settings.Default.LastChannelNumber = curcd.Num;

@@ -72,8 +72,8 @@ namespace MulticastTV
         }
 
         /// <summary>
-        /// Marks the programme on air in listView1 with the EPG highlight font and colour (with
-        /// highlight false none is marked) and with scroll brings it into view.
+        /// Marks the programme on air in listView1 with the EPG highlight colour (with highlight
+        /// false none is marked) and with scroll brings it into view.
         /// </summary>
         private void highlightCurrentEpgItem(bool highlight, bool scroll)
         {
@@ -82,12 +82,9 @@ namespace MulticastTV
                 starts.Add((DateTime)((object[])item.Tag)[0]);
             int current = Epg.onAir(starts);
 
+            // Colour only: Mono lays list items out in the list's font, so a wider one would clip.
             for (int i = 0; i < listView1.Items.Count; i++)
-            {
-                bool mark = highlight && i == current;
-                listView1.Items[i].Font = mark ? Properties.Settings.Default.EPGHighFont : Properties.Settings.Default.EPGFont;
-                listView1.Items[i].ForeColor = mark ? Properties.Settings.Default.EPGHighTextColor : Properties.Settings.Default.EPGTextColor;
-            }
+                listView1.Items[i].ForeColor = (highlight && i == current) ? Properties.Settings.Default.EPGHighTextColor : Properties.Settings.Default.EPGTextColor;
             if (scroll && current >= 0)
                 listView1.EnsureVisible(current);
         }

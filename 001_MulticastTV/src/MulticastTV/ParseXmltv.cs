@@ -184,6 +184,8 @@ namespace MulticastTV {
                 //for quick living room recording
                 info[3] = name;
                 do {
+                    // actor and director are children of credits in the xmltv dtd
+                    if (nav2.Name == "credits" && nav2.HasChildren) nav2.MoveToFirstChild();
                     //title
                     if (nav2.Name == "title") {
                         info[0] = nav2.Value; 
@@ -226,7 +228,7 @@ namespace MulticastTV {
                     else if (nav2.Name == "desc") {
                         info[2] = nav2.Value;
                     }  
-                } while (nav2.MoveToNext());
+                } while (nav2.MoveToNext() || (nav2.MoveToParent() && nav2.Name == "credits" && nav2.MoveToNext()));
                 break;
             }
             // Without a date element, the date falls back to the start attribute, parsed by the

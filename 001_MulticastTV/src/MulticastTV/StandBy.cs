@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -51,17 +50,11 @@ namespace MulticastTV
         }
 
         /// <summary>
-        /// What everything after the start reads: the settings, the interface, the libVLC
-        /// arguments and the lock password.
+        /// What everything after the start reads: the interface, the libVLC arguments and the
+        /// lock password.
         /// </summary>
         internal static void prepare()
         {
-            // Mono's Save() throws on a Keys setting that was never read while no user.config
-            // exists yet, so every value is read once here.
-            foreach (SettingsPropertyValue value in Properties.Settings.Default.PropertyValues)
-            {
-                object read = value.PropertyValue;
-            }
             selectInterface();
             Globals.vlcargs = vlcArguments();
             PasswordEncription.decrypt();
