@@ -99,7 +99,9 @@ namespace MulticastTV
 
             IPEndPoint endPoint = new IPEndPoint(ip_addr, port);
             EndPoint remoteEP = (EndPoint)endPoint;
-            IPEndPoint localEP = new IPEndPoint(IPAddress.Parse(Globals.interfaceip), port);
+            // Linux hands a socket bound to an interface address no multicast datagrams; the
+            // group is joined on that interface below all the same.
+            IPEndPoint localEP = new IPEndPoint(Environment.OSVersion.Platform == PlatformID.Unix ? IPAddress.Any : IPAddress.Parse(Globals.interfaceip), port);
             sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             // Set before Bind so the port can be shared with other sockets already receiving the
             // same stream.

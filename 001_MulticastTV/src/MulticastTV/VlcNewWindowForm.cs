@@ -190,8 +190,7 @@ namespace MulticastTV
         {
             // stopAndClean is queued and then waited on, so the player references are dropped
             // before the settings are saved.
-            IAsyncResult result = this.BeginInvoke(new delegateNoParams(stopAndClean));
-            this.EndInvoke(result);
+            this.Invoke(new delegateNoParams(stopAndClean));
 
             //Save window location and size for next show
             if (parent.pipInstances <=1 )
