@@ -123,19 +123,17 @@ namespace MulticastTV
             listView1.Items.Clear();
             foreach (DataRow row in playlist.Rows)
             {
-                string locked = row["Locked"].ToString();
                 // Each source is "audio+address", as Import.array builds it.
                 foreach (string source in (string[])row["Ip"])
                 {
-                    int plus = source.IndexOf('+');
-                    string audio = plus < 0 ? "" : source.Substring(0, plus);
-                    string ip = source.Substring(plus + 1);
+                    object[] menuRow = StandBy.menuRow(row, source);
+                    string ip = (string)menuRow[0];
                     if (known.Contains(ip))
                     {
                         continue;
                     }
-                    ListViewItem item = new ListViewItem(new string[] { row["Channel"].ToString(), row["Name"].ToString(), row["Group"].ToString(), audio, ip });
-                    item.Tag = new object[] { ip, row["Channel"], row["Name"], row["Group"], audio, false, locked != "0" && locked != "", row["EpgId"] };
+                    ListViewItem item = new ListViewItem(new string[] { row["Channel"].ToString(), row["Name"].ToString(), row["Group"].ToString(), (string)menuRow[4], ip });
+                    item.Tag = menuRow;
                     listView1.Items.Add(item);
                 }
             }

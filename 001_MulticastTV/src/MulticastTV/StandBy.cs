@@ -162,15 +162,19 @@ namespace MulticastTV
             t.Clear();
             foreach (DataRow r in imported.Rows)
             {
-                string locked = r["Locked"].ToString();
                 foreach (string entry in (string[])r["Ip"])
-                {
-                    int plus = entry.IndexOf('+');
-                    string audio = plus < 0 ? "" : entry.Substring(0, plus);
-                    string addr = entry.Substring(plus + 1);
-                    t.Rows.Add(new object[] { addr, r["Channel"], r["Name"], r["Group"], audio, false, locked != "0" && locked != "", r["EpgId"] });
-                }
+                    t.Rows.Add(menuRow(r, entry));
             }
+        }
+
+        /// <summary>
+        /// The Menu row of one "language+address" entry of a channel that Import.array read.
+        /// </summary>
+        internal static object[] menuRow(DataRow r, string entry)
+        {
+            int plus = entry.IndexOf('+');
+            string locked = r["Locked"].ToString();
+            return new object[] { entry.Substring(plus + 1), r["Channel"], r["Name"], r["Group"], plus < 0 ? "" : entry.Substring(0, plus), false, locked != "0" && locked != "", r["EpgId"] };
         }
     }
 }
