@@ -88,9 +88,9 @@ namespace MulticastTV
 
             VlcMedia media;
             if (!cd.Ip.Contains("://"))	//if not URL add prefix
-                media = vlc.NewMedia(Encoding.UTF8.GetBytes(Properties.Settings.Default.PlaylistPrefix + cd.Ip + "\0"));
+                media = vlc.NewMedia(Encoding.UTF8.GetBytes(Properties.Settings.Default.PlaylistPrefix + cd.Ip));
             else
-                media = vlc.NewMedia(Encoding.UTF8.GetBytes(cd.Ip + "\0"));
+                media = vlc.NewMedia(Encoding.UTF8.GetBytes(cd.Ip));
             player.Load(media);
             media.Dispose();
             player.Play();
