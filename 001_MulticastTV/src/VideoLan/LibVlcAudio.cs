@@ -24,22 +24,10 @@ namespace VideoLan
         public static extern void libvlc_audio_set_mute(IntPtr p_mi, int status);
 
         /// <summary>
-        /// Get current software audio volume in percent (0 = mute, 100 = 0dB)
-        /// </summary>
-        [DllImport("libvlc", EntryPoint = "libvlc_audio_get_volume", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libvlc_audio_get_volume(IntPtr p_mi);
-
-        /// <summary>
         /// Set current software audio volume in percent (0 = mute, 100 = 0dB); 0 on success, -1 if out of range
         /// </summary>
         [DllImport("libvlc", EntryPoint = "libvlc_audio_set_volume", CallingConvention = CallingConvention.Cdecl)]
         public static extern int libvlc_audio_set_volume(IntPtr p_mi, int i_volume);
-
-        /// <summary>
-        /// Get number of available audio tracks, or -1 if unavailable
-        /// </summary>
-        [DllImport("libvlc", EntryPoint = "libvlc_audio_get_track_count", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libvlc_audio_get_track_count(IntPtr p_mi);
 
         /// <summary>
         /// Get the description of available audio tracks; release it with libvlc_track_description_release
@@ -64,11 +52,5 @@ namespace VideoLan
         /// </summary>
         [DllImport("libvlc", EntryPoint = "libvlc_audio_get_channel", CallingConvention = CallingConvention.Cdecl)]
         public static extern int libvlc_audio_get_channel(IntPtr p_mi);
-
-        /// <summary>
-        /// Set current audio channel; 0 on success, -1 on error
-        /// </summary>
-        [DllImport("libvlc", EntryPoint = "libvlc_audio_set_channel", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libvlc_audio_set_channel(IntPtr p_mi, int channel);
     }
 }

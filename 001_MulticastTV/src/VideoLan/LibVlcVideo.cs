@@ -30,11 +30,5 @@ namespace VideoLan
         /// </summary>
         [DllImport("libvlc", EntryPoint = "libvlc_video_get_aspect_ratio", CallingConvention = CallingConvention.Cdecl)]
         public static extern IntPtr libvlc_video_get_aspect_ratio(IntPtr p_mi);
-
-        /// <summary>
-        /// Get current crop filter geometry; the string is the caller's to free (libvlc_free), 0 if unset
-        /// </summary>
-        [DllImport("libvlc", EntryPoint = "libvlc_video_get_crop_geometry", CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr libvlc_video_get_crop_geometry(IntPtr p_mi);
     }
 }

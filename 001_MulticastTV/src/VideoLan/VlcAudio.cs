@@ -31,7 +31,6 @@ namespace VideoLan
         /// </summary>
         public int Volume
         {
-            get { return LibVlcAudio.libvlc_audio_get_volume(player.p_mi); }
             set { LibVlcAudio.libvlc_audio_set_volume(player.p_mi, value); }
         }
     }

@@ -144,7 +144,6 @@ namespace VideoLan
         public long Time
         {
             get { return LibVlcMediaPlayer.libvlc_media_player_get_time(p_mi); }
-            set { LibVlcMediaPlayer.libvlc_media_player_set_time(p_mi, value); }
         }
 
         /// <summary>
@@ -161,7 +160,6 @@ namespace VideoLan
         public float Position
         {
             get { return LibVlcMediaPlayer.libvlc_media_player_get_position(p_mi); }
-            set { LibVlcMediaPlayer.libvlc_media_player_set_position(p_mi, value); }
         }
 
         public bool HasVout
@@ -194,17 +192,7 @@ namespace VideoLan
         /// </summary>
         public string CropGeometry
         {
-            get { return LibVlcCore.TakeString(LibVlcVideo.libvlc_video_get_crop_geometry(p_mi)); }
             set { LibVlcVideoControls.libvlc_video_set_crop_geometry(p_mi, value); }
-        }
-
-        /// <summary>
-        /// Scaling factor, 0 to fit the window
-        /// </summary>
-        public float Scale
-        {
-            get { return LibVlcVideoControls.libvlc_video_get_scale(p_mi); }
-            set { LibVlcVideoControls.libvlc_video_set_scale(p_mi, value); }
         }
 
         /// <summary>
@@ -212,7 +200,6 @@ namespace VideoLan
         /// </summary>
         public int Teletext
         {
-            get { return LibVlcVideoControls.libvlc_video_get_teletext(p_mi); }
             set { LibVlcVideoControls.libvlc_video_set_teletext(p_mi, value); }
         }
 
@@ -261,11 +248,6 @@ namespace VideoLan
             set { LibVlcAudio.libvlc_audio_set_track(p_mi, value); }
         }
 
-        public int AudioTrackCount
-        {
-            get { return LibVlcAudio.libvlc_audio_get_track_count(p_mi); }
-        }
-
         public List<VlcTrack> AudioTracks
         {
             get { return ReadTracks(LibVlcAudio.libvlc_audio_get_track_description(p_mi)); }
@@ -280,11 +262,6 @@ namespace VideoLan
             set { LibVlcVideoControls.libvlc_video_set_spu(p_mi, value); }
         }
 
-        public int SubtitleCount
-        {
-            get { return LibVlcVideoControls.libvlc_video_get_spu_count(p_mi); }
-        }
-
         public List<VlcTrack> SubtitleTracks
         {
             get { return ReadTracks(LibVlcVideoControls.libvlc_video_get_spu_description(p_mi)); }
@@ -296,7 +273,6 @@ namespace VideoLan
         public int AudioChannel
         {
             get { return LibVlcAudio.libvlc_audio_get_channel(p_mi); }
-            set { LibVlcAudio.libvlc_audio_set_channel(p_mi, value); }
         }
 
         /// <summary>
