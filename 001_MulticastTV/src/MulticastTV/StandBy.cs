@@ -159,6 +159,8 @@ namespace MulticastTV
             bool needsAdditionalInfo = false;
             DataTable imported = Import.array(Application.StartupPath, Globals.UserAppPath, file, ref needsAdditionalInfo);
             DataTable t = ChannelTable.menu.Tables["Menu"];
+            // A file that yields no channels leaves the current list as it was.
+            if (imported.Rows.Count == 0) return;
             t.Clear();
             foreach (DataRow r in imported.Rows)
             {
