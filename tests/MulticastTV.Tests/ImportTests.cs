@@ -66,7 +66,7 @@ namespace MulticastTV.Tests
         public void ImportWithNoChannelsKeepsTheList()
         {
             Import(".m3u", Text("#EXTM3U\n#EXTINF:0,1 - News\nudp://@239.1.1.1:1234\n"));
-            DataTable t = Import(".m3u", Text("hello\n#EXTINF:0,2 - Sport\nudp://@239.1.1.2:1234\n"));
+            DataTable t = Import(".txt", Text("hello\n#EXTINF:0,2 - Sport\nudp://@239.1.1.2:1234\n"));
             Assert.Equal(1, t.Rows.Count);
             Assert.Equal("News", t.Rows[0]["Name"]);
         }
