@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
@@ -92,6 +93,29 @@ namespace MulticastTV.Tests
                 Assert.Equal(new[] { "Beta Sport" }, Children(tree.Nodes["@All"]));
                 Assert.Equal(new[] { "Beta Sport" }, Children(tree.Nodes["News"]));
                 Assert.Empty(Children(tree.Nodes["Movies"]));
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void EachArrowKeyOnThePictureChangesChannel()
+        {
+            Form1 form = Open();
+            try
+            {
+                ((Control)Field(form, "pictureBox1")).Focus();
+                string[] names = new string[3];
+                for (int i = 0; i < 3; i++)
+                {
+                    // The message loop hands a key to the control that has the focus.
+                    Control c = form.ActiveControl;
+                    while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+                        c = ((ContainerControl)c).ActiveControl;
+                    Message m = Message.Create(c.Handle, 0x0100, (IntPtr)Keys.Up, IntPtr.Zero);
+                    c.PreProcessControlMessage(ref m);
+                    names[i] = ((ChannelData)Field(form, "curcd")).Name;
+                }
+                Assert.Equal(new[] { "Alpha News", "Beta Sport", "Alpha News" }, names);
             }
             finally { Close(form); }
         }

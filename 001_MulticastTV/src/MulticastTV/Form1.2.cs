@@ -140,6 +140,8 @@ namespace MulticastTV
 
         private void pictureBox1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
+            // Arrow keys are input keys here, so they don't also move the focus off the picture.
+            e.IsInputKey = e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right;
             KeyEventHandler(e.KeyCode, e.KeyData);
         }
         public void KeyEventHandler(System.Windows.Forms.Keys KeyCode, System.Windows.Forms.Keys KeyData)

@@ -660,6 +660,18 @@ namespace MulticastTV
 				base.WndProc(ref m);
 		}
 
+		// A popup: under X11 the window manager then leaves it unmanaged and gives it no focus,
+		// so keys stay with the picture while the OSD shows.
+		protected override CreateParams CreateParams
+		{
+			get
+			{
+				CreateParams cp = base.CreateParams;
+				cp.Style |= unchecked((int)WS_POPUP);
+				return cp;
+			}
+		}
+
 		/// <summary>
 		/// getText method
 		/// </summary>
