@@ -121,6 +121,19 @@ namespace MulticastTV.Tests
         }
 
         [Fact]
+        public void LastChannelNameStaysOnTheOsdAfterTheStart()
+        {
+            Form1 form = Open();
+            try
+            {
+                OsdWindow osd = (OsdWindow)Field(form, "osdWindow");
+                Assert.True(osd.Visible);
+                Assert.Equal("Beta Sport", osd.getText());
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
         public void TableMovesBetweenRowsAndGroupsAndTunesTheSelectedRow()
         {
             Form1 form = Open();

@@ -596,12 +596,13 @@ namespace MulticastTV
         private void Form1_Move(object sender, EventArgs e)
         {
             // The OSD is drawn at a fixed position, so it is hidden whenever the form moves rather
-            // than being left behind.
-            if (osdshown)
+            // than being left behind. Mono also raises Move right after Load, where nothing moved.
+            if (osdshown && Location != movedTo)
             {
                 OsdHideWindow();
                 osdshown = false;
             }
+            movedTo = Location;
         }
 
         public void enableEpg()

@@ -43,6 +43,7 @@ namespace MulticastTV
         private OsdWindow osdWindow;
         private EPGWindow epgWindow;
         private bool osdshown;
+        private Point movedTo;
         private bool fsodshown { get { return epgWindow != null && epgWindow.fsodshown; } }
 
         private void initVlc()

@@ -508,8 +508,10 @@ namespace MulticastTV
 
 				// Coloured text is drawn at an offset of 2 px. In left mode, nine black copies at
 				// offsets 0..2 in X and Y form an outline behind it.
-				Rectangle inner = new Rectangle(osdBorder, osdBorder, Math.Max(1, ClipWidth - osdBorder), Math.Max(1, ClipHeight - osdBorder));
-				Rectangle outer = new Rectangle(0, 0, ClipWidth, ClipHeight);
+				// Laid out in the window, not the clip: under Mono the first paint's clip is still the
+				// designer size, taller than the window, and centred text fell below it.
+				Rectangle inner = new Rectangle(osdBorder, osdBorder, Math.Max(1, Width - osdBorder), Math.Max(1, Height - osdBorder));
+				Rectangle outer = new Rectangle(0, 0, Width, Height);
 
 				if (align == "left")
 				{
