@@ -159,5 +159,28 @@ namespace MulticastTV.Tests
             }
             finally { Close(form); }
         }
+
+        [Fact]
+        public void TableKeysMoveOneRowAndReturnKeepsTheTunedRow()
+        {
+            Form1 form = Open();
+            try
+            {
+                DataGridView grid = (DataGridView)Field(form, "dataGridView1");
+                Call(form, "showchannelTable");
+                Call(form, "fillTable", "@All");
+                Call(form, "tableSelectRow", 0);
+                // Keys reach the grid as the message loop hands them over: its KeyDown, then its own handling.
+                MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Down) });
+                Application.DoEvents();
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Return) });
+                Application.DoEvents();
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+                Assert.Equal("Beta Sport", ((ChannelData)Field(form, "curcd")).Name);
+            }
+            finally { Close(form); }
+        }
     }
 }

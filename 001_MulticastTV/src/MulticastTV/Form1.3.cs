@@ -348,6 +348,10 @@ namespace MulticastTV
                 table_UP();
                 e.Handled = true;
             }
+            // Mono's grid still moves the row after this handler, whatever e.Handled says, so the
+            // row chosen here is put back once it has.
+            if (e.Handled && dataGridView1.CurrentCell != null)
+                BeginInvoke(new Action<int>(tableSelectRow), dataGridView1.CurrentCell.RowIndex);
 
             if (e.KeyData == Properties.Settings.Default.KeyPip) table_PIP();
             if (e.KeyData == Properties.Settings.Default.KeyTable)
