@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -146,6 +148,53 @@ namespace MulticastTV.Tests
                 Pump(4000);
                 Assert.Equal(0L, RecordedBytes());
                 Assert.Equal(0, Globals.RecInstanceCount);
+            }
+        }
+
+        [Fact]
+        public void RawRecordNowWritesWholePacketsOfItsGroupInOrder()
+        {
+            Properties.Settings.Default.RecRaw = true;
+            using (Form1 form = new Form1())
+            using (UdpClient pip = new UdpClient())
+            {
+                // Another group on the same port, joined elsewhere (as a PIP window does).
+                pip.JoinMulticastGroup(IPAddress.Parse("239.1.23.9"), IPAddress.Loopback);
+                pip.Client.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface, IPAddress.Loopback.GetAddressBytes());
+                typeof(Form1).GetField("curcd", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(form, new ChannelData("239.1.23.8:45075", "Raw", 1, "@All", false, false));
+                ToolStripMenuItem item = (ToolStripMenuItem)Field(form, "recordNowF7ToolStripMenuItem");
+                item.PerformClick();
+                Pump(500);
+                byte[] ours = new byte[7 * 188], other = new byte[7 * 188];
+                for (int n = 0; n < 400; n++)
+                {
+                    // Every byte after the sync byte holds the packet's number modulo 250; the other group's hold 255.
+                    for (int i = 0; i < ours.Length; i++)
+                    {
+                        ours[i] = i % 188 == 0 ? (byte)0x47 : (byte)((n * 7 + i / 188) % 250);
+                        other[i] = i % 188 == 0 ? (byte)0x47 : (byte)255;
+                    }
+                    pip.Send(other, other.Length, "239.1.23.9", 45075);
+                    pip.Send(ours, ours.Length, "239.1.23.8", 45075);
+                    Thread.Sleep(2);
+                }
+                Pump(500);
+                item.PerformClick();
+                pip.Send(other, other.Length, "239.1.23.8", 45075);
+                Pump(500);
+
+                byte[] file = File.ReadAllBytes(Directory.GetFiles(dir, "Raw *.ts")[0]);
+                Assert.True(file.Length > 188 * 7 * 200 && file.Length % 188 == 0, file.Length.ToString());
+                for (int p = 0, last = -1; p < file.Length; p += 188)
+                {
+                    Assert.Equal(0x47, file[p]);
+                    for (int i = 2; i < 188; i++)
+                        Assert.Equal(file[p + 1], file[p + i]);
+                    Assert.NotEqual(255, file[p + 1]);
+                    Assert.InRange((file[p + 1] - last + 250) % 250, 1, 100);
+                    last = file[p + 1];
+                }
             }
         }
     }

@@ -99,9 +99,9 @@ namespace MulticastTV
 
             IPEndPoint endPoint = new IPEndPoint(ip_addr, port);
             EndPoint remoteEP = (EndPoint)endPoint;
-            // Linux hands a socket bound to an interface address no multicast datagrams; the
-            // group is joined on that interface below all the same.
-            IPEndPoint localEP = new IPEndPoint(Environment.OSVersion.Platform == PlatformID.Unix ? IPAddress.Any : IPAddress.Parse(Globals.interfaceip), port);
+            // Linux hands a socket bound to an interface address no multicast datagrams; bound to
+            // the group itself it receives only that group, joined on that interface below.
+            IPEndPoint localEP = new IPEndPoint(Environment.OSVersion.Platform == PlatformID.Unix ? ip_addr : IPAddress.Parse(Globals.interfaceip), port);
             sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             // Set before Bind so the port can be shared with other sockets already receiving the
             // same stream.
@@ -210,9 +210,9 @@ namespace MulticastTV
                         Console.Write("Syncbyte not found");
                     }
                 }
-                // Writes only the bytes collected this round (offset). EndWriteCallBack completes
-                // each write.
-                fStream.BeginWrite(copybuffer, 0, offset, new AsyncCallback(EndWriteCallBack), obj);
+                // Writes only the bytes collected this round (offset), before the next datagram
+                // overwrites copybuffer.
+                fStream.Write(copybuffer, 0, offset);
                 try
                 {
                     flags = sock.ReceiveFrom((byte[])buffer, buffer.Length, SocketFlags.None, ref remoteEP);
