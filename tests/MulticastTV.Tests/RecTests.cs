@@ -141,6 +141,7 @@ namespace MulticastTV.Tests
                     form.Show();
                     Pump(200);
                     DataGridView grid = (DataGridView)form.Controls["dataGridView1"];
+                    Assert.False(grid.Columns["object"].Visible);
                     grid.Rows[0].Selected = true;
                     ((Button)form.Controls["button1"]).PerformClick();
                     Assert.Empty(table.Rows);

@@ -58,7 +58,8 @@ namespace MulticastTV
             InitializeComponent();
             this.path = path_;
             dataGridView1.DataSource = RecTableContainer.dt.Tables["Recordings"];
-            dataGridView1.Columns["object"].Visible = false;
+            // Mono builds the columns again once the form is shown.
+            dataGridView1.DataBindingComplete += delegate { dataGridView1.Columns["object"].Visible = false; };
         }
 
         private void button1_Click(object sender, EventArgs e)
