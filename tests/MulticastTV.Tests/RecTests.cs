@@ -198,5 +198,25 @@ namespace MulticastTV.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PendingRowSavedAtExitIsReadBackAtTheStartAndRecords()
+        {
+            using (TestMedia.StartUdpStream(45076))
+            {
+                DateTime now = DateTime.Now;
+                table.Rows.Add(now.AddSeconds(3), now.AddSeconds(6), "Saved", 0, String.Empty, "127.0.0.1:45076", "pending", "");
+                StandBy.saveTimerJobs();
+                table.Rows.Clear();
+                StandBy.prepare();
+                File.Delete(Globals.UserAppPath + @"\..\rectable.xml");
+                StandBy.loadTimerJobs();
+                Pump(4500);
+
+                Assert.Equal("recording", table.Rows[0]["Status"]);
+                Assert.True(RecordedBytes() > 0);
+                Pump(2000);
+            }
+        }
     }
 }

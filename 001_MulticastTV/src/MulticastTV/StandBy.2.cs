@@ -5,6 +5,19 @@ namespace MulticastTV
 {
     static partial class StandBy
     {
+        static string recTableFile = Globals.UserAppPath + @"\..\rectable.xml";
+
+        /// <summary>
+        /// Keeps the recording table beside channellist.xml, without the jobs of its "object"
+        /// column; prepare reads it back.
+        /// </summary>
+        internal static void saveTimerJobs()
+        {
+            DataTable t = RecTableContainer.dt.Tables["Recordings"].Copy();
+            t.Columns.Remove("object");
+            t.WriteXml(recTableFile, XmlWriteMode.WriteSchema);
+        }
+
         /// <summary>
         /// Gives every "pending" row of the recording table that has no job yet a Rec that
         /// records it from Start to Stop. Rows whose Stop is past are not started. Called again

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -45,19 +46,22 @@ namespace MulticastTV
             loadTimerJobs();
             showMainForm();
             Application.Run();
+            saveTimerJobs();
             trayIcon.Visible = false;
             Properties.Settings.Default.Save();
         }
 
         /// <summary>
-        /// What everything after the start reads: the interface, the libVLC arguments and the
-        /// lock password.
+        /// What everything after the start reads: the interface, the libVLC arguments, the
+        /// lock password and the recording table.
         /// </summary>
         internal static void prepare()
         {
             selectInterface();
             Globals.vlcargs = vlcArguments();
             PasswordEncription.decrypt();
+            if (File.Exists(recTableFile))
+                RecTableContainer.dt.ReadXml(recTableFile);
         }
 
         /// <summary>
