@@ -160,6 +160,7 @@ namespace  MulticastTV
                         this.player_rec.Stop();
                     player_rec = null;
                     vlc_rec = null;
+                    Globals.RecInstanceCount--;
                 }
                 bool statontop = Properties.Settings.Default.AllwaysOnTop;
                 if (statontop) { this.TopMost = true; }
