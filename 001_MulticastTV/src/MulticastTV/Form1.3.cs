@@ -548,7 +548,10 @@ namespace MulticastTV
 
         private void openRecordingDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Properties.Settings.Default.RecFolder);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + Properties.Settings.Default.RecFolder + "\"");
+            else
+                Process.Start(Properties.Settings.Default.RecFolder);
         }
 
         private void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
