@@ -218,5 +218,59 @@ namespace MulticastTV.Tests
                 Pump(2000);
             }
         }
+
+        [Fact]
+        public void ExitDuringRecordNowAsksOnceAndYesCloses()
+        {
+            Properties.Settings.Default.RecRaw = false;
+            using (TestMedia.StartUdpStream(45077))
+            using (Form1 form = new Form1())
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer())
+            {
+                form.Show();
+                typeof(Form1).GetField("curcd", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(form, new ChannelData("127.0.0.1:45077", "Exit", 1, "@All", false, false));
+                ((ToolStripMenuItem)Field(form, "recordNowF7ToolStripMenuItem")).PerformClick();
+                Pump(1000);
+                int asked = 0;
+                answer.Interval = 300;
+                answer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal) { asked++; f.DialogResult = DialogResult.Yes; break; }
+                };
+                answer.Start();
+                StandBy.toTray = false;
+                ((ToolStripMenuItem)Field(form, "exitToolStripMenuItem")).PerformClick();
+
+                Assert.Equal(1, asked);
+                Assert.True(form.IsDisposed);
+                Assert.Equal(0, Globals.RecInstanceCount);
+            }
+        }
+
+        [Fact]
+        public void OpenRecordingDirectoryHandsTheFolderToXdgOpen()
+        {
+            // An xdg-open first on PATH that writes down what it was given.
+            string bin = Path.Combine(dir, "bin"), got = Path.Combine(dir, "got"), path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" > " + got + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                using (Form1 form = new Form1())
+                {
+                    ((ToolStripMenuItem)Field(form, "openRecordingDirectoryToolStripMenuItem")).PerformClick();
+                    Pump(1000);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal(dir + "\n", File.ReadAllText(got));
+        }
     }
 }
