@@ -58,6 +58,7 @@ namespace MulticastTV
             InitializeComponent();
             this.path = path_;
             dataGridView1.DataSource = RecTableContainer.dt.Tables["Recordings"];
+            dataGridView1.Columns["object"].Visible = false;
             // Mono builds the columns again once the form is shown.
             dataGridView1.DataBindingComplete += delegate { dataGridView1.Columns["object"].Visible = false; };
         }
