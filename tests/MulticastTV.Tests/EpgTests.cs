@@ -77,17 +77,22 @@ namespace MulticastTV.Tests
             return done();
         }
 
+        /// <summary>Clicks "Beta Sport" in the tree; returns the guide list.</summary>
+        static ListView ClickBeta(Form1 form)
+        {
+            TreeView tree = (TreeView)Member(form, "treeView1");
+            TreeNode beta = tree.Nodes["@All"].Nodes[0];
+            typeof(Form1).GetMethod("treeView1_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(beta, MouseButtons.Left, 1, 0, 0) });
+            return (ListView)Member(form, "listView1");
+        }
+
         [Fact]
         public void ClickOnChannelListsItsProgrammesInTimeOrderWithTheCurrentOneMarked()
         {
             using (Form1 form = Open())
             {
-                TreeView tree = (TreeView)Member(form, "treeView1");
-                ListView list = (ListView)Member(form, "listView1");
-                TreeNode beta = tree.Nodes["@All"].Nodes[0];
-                typeof(Form1).GetMethod("treeView1_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(beta, MouseButtons.Left, 1, 0, 0) });
-
+                ListView list = ClickBeta(form);
                 Assert.True(WaitFor(() => list.Items.Count == 3));
                 Assert.Equal("00:01  First", list.Items[0].Text);
                 Assert.Equal("00:02  Second", list.Items[1].Text);
@@ -98,6 +103,22 @@ namespace MulticastTV.Tests
                 Assert.Equal("Second", tag[3]);
                 Assert.Equal(Properties.Settings.Default.EPGHighTextColor, list.Items[1].ForeColor);
                 Assert.Equal(Properties.Settings.Default.EPGTextColor, list.Items[0].ForeColor);
+            }
+        }
+
+        [Fact]
+        public void GuideChosenInPreferencesIsInForceWhenTheyClose()
+        {
+            Properties.Settings.Default.EPGPlugin = "";
+            using (Form1 form = Open())
+            using (PreferencesForm prefs = new PreferencesForm(form, null, null))
+            {
+                prefs.Show();
+                Properties.Settings.Default.EPGPlugin = "xmltv";
+                prefs.DialogResult = DialogResult.OK;
+                prefs.Close();
+                ListView list = ClickBeta(form);
+                Assert.True(WaitFor(() => list.Items.Count == 3));
             }
         }
 

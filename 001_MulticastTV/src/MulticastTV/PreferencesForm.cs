@@ -35,6 +35,7 @@ namespace MulticastTV
 
         /// <summary>IPv4 interface index of each entry of comboBoxInterface.</summary>
         List<int> interfaceIndexes = new List<int>();
+        Form1 parent;
 
         private void InitializeComponent()
         {
@@ -180,6 +181,7 @@ namespace MulticastTV
         public PreferencesForm(Form1 parent, string path, DataGridView grid)
         {
             InitializeComponent();
+            this.parent = parent;
             propertyGrid1.SelectedObject = Properties.Settings.Default;
 
             // Interfaces that carry an IPv4 address, by name, as the InterfaceName setting keeps them.
@@ -305,6 +307,8 @@ namespace MulticastTV
                 pluginNames.savePluginNames();
                 pluginNames.loadNames(true);
                 Properties.Settings.Default.Save();
+                // A guide chosen here is in force without a restart.
+                parent.enableEpg();
             }
             else
             {
