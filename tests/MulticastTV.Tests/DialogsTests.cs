@@ -122,32 +122,54 @@ namespace MulticastTV.Tests
             PasswordEncription.encrypt();
         }
 
+        /// <summary>Converts the clip with the given container, video and audio choices; returns the form, still open, once Start is enabled again.</summary>
+        static RemuxForm Convert(string output, int container, int video, int audio)
+        {
+            RemuxForm form = new RemuxForm();
+            form.Show();
+            form.Controls["textBox1"].Text = TestMedia.Clip;
+            form.Controls["textBox2"].Text = output;
+            ((ComboBox)form.Controls["comboBox1"]).SelectedIndex = container;
+            ((ComboBox)form.Controls["comboBox2"]).SelectedIndex = video;
+            ((ComboBox)form.Controls["comboBox4"]).SelectedIndex = audio;
+            form.button1.PerformClick();
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while ((form.progressBar1.Value < 100 || !form.button1.Enabled) && DateTime.Now < until)
+            {
+                Pump();
+            }
+            // Transcode's last Invoke comes after the one that re-enables button1: let it through before closing.
+            until = DateTime.Now.AddSeconds(1);
+            while (DateTime.Now < until)
+            {
+                Pump();
+            }
+            return form;
+        }
+
         [Fact]
         public void ConvertWritesTheFileAndProgressReachesTheEnd()
         {
             string output = Path.Combine(Path.GetTempPath(), "mtv-convert-" + Guid.NewGuid().ToString("N") + ".ts");
-            using (RemuxForm form = new RemuxForm())
+            using (RemuxForm form = Convert(output, 0, 0, 0))
             {
-                form.Show();
-                form.Controls["textBox1"].Text = TestMedia.Clip;
-                form.Controls["textBox2"].Text = output;
-                form.button1.PerformClick();
-                DateTime until = DateTime.Now.AddSeconds(60);
-                while ((form.progressBar1.Value < 100 || !form.button1.Enabled) && DateTime.Now < until)
-                {
-                    Pump();
-                }
                 Assert.Equal(100, form.progressBar1.Value);
                 Assert.True(form.button1.Enabled);
-                // Transcode's last Invoke comes after the one that re-enables button1: let it through before closing.
-                until = DateTime.Now.AddSeconds(1);
-                while (DateTime.Now < until)
-                {
-                    Pump();
-                }
                 form.Close();
             }
             Assert.True(new FileInfo(output).Length > 100000);
+        }
+
+        [Fact]
+        public void ConvertToMp4IsCompleteWhileTheProgramRuns()
+        {
+            string output = Path.Combine(Path.GetTempPath(), "mtv-convert-" + Guid.NewGuid().ToString("N") + ".mp4");
+            using (RemuxForm form = Convert(output, 2, 3, 4))
+            {
+                // The index (moov) that players need is written only when the muxer is finished.
+                Assert.Contains("moov", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(output)));
+                form.Close();
+            }
         }
 
         static void Pump()

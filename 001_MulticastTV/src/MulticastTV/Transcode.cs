@@ -223,9 +223,12 @@ namespace MulticastTV
 				case VideoLan.VlcMediaState.Ended:
 					if (rf != null)
 					{
-						rf.progressBar1.Invoke(new delegateUpdateProgressBar(updateProgressBar), 100);
-						rf.checkBox7.Invoke(new delegateEnableDisableControlls(ungreyControlls));
-						rf.button1.Invoke(new delegateEnableDisableControlls(ungreyControlls));
+						// Stopping finishes the file (the mp4 muxer writes its index then). libVLC's stop waits for
+						// the thread that raises this event, so it runs on the form's thread, before 100% shows.
+						rf.BeginInvoke(new delegateEnableDisableControlls(player_trans.Stop));
+						rf.progressBar1.BeginInvoke(new delegateUpdateProgressBar(updateProgressBar), 100);
+						rf.checkBox7.BeginInvoke(new delegateEnableDisableControlls(ungreyControlls));
+						rf.button1.BeginInvoke(new delegateEnableDisableControlls(ungreyControlls));
 					}
 					break;
 				case VideoLan.VlcMediaState.Error:
