@@ -1,4 +1,7 @@
+using System;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -119,6 +122,27 @@ namespace MulticastTV.Tests
                     Call(form, "table_RIGHT");
                 Assert.Equal(3, grid.Rows.Count);
                 Assert.Equal("Gamma Movies", grid.Rows[2].Cells[2].Value);
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void HelpOpensTheHelpFileBesideTheExe()
+        {
+            // Mono hands the file to the viewer MONO_HELP_VIEWER names: this one copies it.
+            string got = Path.Combine(Path.GetTempPath(), "mtv-help-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(got + ".sh", "#!/bin/sh\ncp \"$1\" " + got + "\n");
+            Process.Start("chmod", "+x " + got + ".sh").WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", got + ".sh");
+            Form1 form = Open();
+            try
+            {
+                // Main's form has the exe's folder as its path.
+                typeof(Form1).GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Path.GetDirectoryName(typeof(Form1).Assembly.Location));
+                Call(form, "helpToolStripMenuItem1_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 100 && !File.Exists(got); i++)
+                    System.Threading.Thread.Sleep(50);
+                Assert.StartsWith("ITSF", File.ReadAllText(got));
             }
             finally { Close(form); }
         }
