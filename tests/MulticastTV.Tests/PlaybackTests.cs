@@ -164,6 +164,27 @@ namespace MulticastTV.Tests
         }
 
         [Fact]
+        public void ZoomCropsTheCentreOfThePicture()
+        {
+            using (TestMedia.StartUdpStream(Port))
+            {
+                Form1 f = Open();
+                try
+                {
+                    f.setChannel(Channel(1, "One", false), "TREEVIEW");
+                    VlcMediaPlayer player = Field<VlcMediaPlayer>(f, "player");
+                    Stopwatch sw = Stopwatch.StartNew();
+                    while (player.VideoWidth <= 0 && sw.ElapsedMilliseconds < 20000)
+                        Pump(100);
+                    Call(f, "vlcSetZoom", 2.0f);
+                    // the 320x240 clip's middle 160x120, as left+top+right+bottom borders
+                    Assert.Equal("80+60+80+60", Field<string>(f, "cropGeometry"));
+                }
+                finally { Close(f); }
+            }
+        }
+
+        [Fact]
         public void LockedChannelDoesNotPlayWithoutThePassword()
         {
             Form1 f = Open();

@@ -285,7 +285,8 @@ namespace MulticastTV
                 int cw = (int)(w / zoom);
                 int ch = Math.Min((int)(h / zoom), h - Math.Abs(offset));
                 int y = Math.Max(0, Math.Min(h - ch, (h - ch) / 2 + offset));
-                geometry = cw + "x" + ch + "+" + (w - cw) / 2 + "+" + y;
+                // libVLC 3 reads "WxH+X+Y" as right and bottom edges: hand it the borders "L+T+R+B"
+                geometry = (w - cw) / 2 + "+" + y + "+" + (w - cw - (w - cw) / 2) + "+" + (h - ch - y);
             }
             if (geometry != cropGeometry)
             {
