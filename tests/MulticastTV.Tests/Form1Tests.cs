@@ -1,5 +1,8 @@
 using System.Data;
+using System.Diagnostics;
+using System.Drawing;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,6 +45,16 @@ namespace MulticastTV.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        static void Pump(int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
 
         static void Close(Form1 form)
@@ -121,6 +134,30 @@ namespace MulticastTV.Tests
                 Assert.Equal("Gamma Movies", grid.Rows[2].Cells[2].Value);
             }
             finally { Close(form); }
+        }
+
+        [Fact]
+        public void LeavingFullScreenGivesBackTheEarlierSize()
+        {
+            // the size is lost only under a window manager
+            Process wm = Process.Start("jwm");
+            Form1 form = Open();
+            try
+            {
+                Pump(1000);
+                Rectangle before = form.Bounds;
+                Call(form, "setFullScreenMode");
+                Pump(1000);
+                Call(form, "setFullScreenMode");
+                Pump(1000);
+                Assert.Equal(before, form.Bounds);
+            }
+            finally
+            {
+                Close(form);
+                wm.Kill();
+                wm.WaitForExit();
+            }
         }
     }
 }

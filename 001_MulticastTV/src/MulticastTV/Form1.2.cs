@@ -1002,9 +1002,9 @@ namespace MulticastTV
             {
                 statusStrip1.Show();
             }
+            WindowState = FormWindowState.Normal;
             this.FormBorderStyle = FormBorderStyle.Sizable;
             this.Text = "MulticastTV VLC-FE";
-            WindowState = FormWindowState.Normal;
             windowToolStripMenuItem.CheckState = CheckState.Unchecked;
             fullscreenToolStripMenuItem.CheckState = CheckState.Unchecked;
             fullScreenToolStripMenuItem1.CheckState = CheckState.Unchecked;
