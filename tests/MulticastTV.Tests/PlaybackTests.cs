@@ -185,6 +185,25 @@ namespace MulticastTV.Tests
         }
 
         [Fact]
+        public void PictureInPictureKeepsItsClientSizeForTheVideo()
+        {
+            Form1 f = Open();
+            Properties.Settings.Default.ShowInNewWindowSize = System.Drawing.Size.Empty;
+            Properties.Settings.Default.ShowInNewWindowLocation = System.Drawing.Point.Empty;
+            try
+            {
+                f.setChannel(Channel(1, "One", false), "TREEVIEW");
+                Call(f, "toggleSinglePIP");
+                Pump(200);
+                System.Drawing.Size client = f.pip_last_instance.ClientSize;
+                f.pip_last_instance.exit();
+                // the designer's client size, which libVLC's window must not outgrow
+                Assert.Equal(new System.Drawing.Size(400, 225), client);
+            }
+            finally { Close(f); }
+        }
+
+        [Fact]
         public void LockedChannelDoesNotPlayWithoutThePassword()
         {
             Form1 f = Open();

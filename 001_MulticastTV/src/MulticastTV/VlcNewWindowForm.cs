@@ -79,7 +79,11 @@ namespace MulticastTV
                 }
                 
           
+                // Under Mono the caption setWindowMode drops goes to the client area, the window
+                // libVLC draws into, unless the form was moved first as the later windows are.
+                Size client = ClientSize;
                 setWindowMode();
+                ClientSize = client;
 
             // A size of (0,0) means none has been saved yet.
             if (Properties.Settings.Default.ShowInNewWindowSize != new Size(0, 0))
