@@ -2,7 +2,9 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Drawing;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,6 +47,16 @@ namespace MulticastTV.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        static void Pump(int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
 
         static void Close(Form1 form)
@@ -204,6 +216,31 @@ namespace MulticastTV.Tests
                 Assert.StartsWith("ITSF", File.ReadAllText(got));
             }
             finally { Close(form); }
+        }
+
+        [Fact]
+        public void LeavingFullScreenGivesBackTheEarlierSize()
+        {
+            // the size is lost only under a window manager
+            Process wm = Process.Start("jwm");
+            Pump(1000);
+            Form1 form = Open();
+            try
+            {
+                Pump(1000);
+                Rectangle before = form.Bounds;
+                Call(form, "setFullScreenMode");
+                Pump(1000);
+                Call(form, "setFullScreenMode");
+                Pump(1000);
+                Assert.Equal(before, form.Bounds);
+            }
+            finally
+            {
+                Close(form);
+                wm.Kill();
+                wm.WaitForExit();
+            }
         }
     }
 }
