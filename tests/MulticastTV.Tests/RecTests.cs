@@ -223,8 +223,6 @@ namespace MulticastTV.Tests
         public void ExitDuringRecordNowAsksOnceAndYesCloses()
         {
             Properties.Settings.Default.RecRaw = false;
-            // Exit closes every form: no OSD is left whose hide timer would tick in a later test.
-            Properties.Settings.Default.OSDshow = false;
             using (TestMedia.StartUdpStream(45077))
             using (Form1 form = new Form1())
             using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer())

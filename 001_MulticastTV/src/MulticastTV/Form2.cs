@@ -691,6 +691,9 @@ namespace MulticastTV
 			{
 				components.Dispose();
 			}
+			// The hide timer is not in components: it goes with the window, so it never ticks on a disposed one.
+			if (disposing)
+				ThideOsd.Dispose();
 			base.Dispose(disposing);
 		}
 
