@@ -190,8 +190,6 @@ namespace MulticastTV
             byte[] syncByte = BitConverter.GetBytes(0x47);
             while (flags > 0)
             {
-                WriteObject obj = new WriteObject();
-                obj.FStream = fStream;
                 int offset = 0;
                 // A 1500-byte datagram carries up to seven 188-byte transport packets (7 × 188 =
                 // 1316). Only packets starting with sync byte 0x47 are copied.
@@ -235,27 +233,6 @@ namespace MulticastTV
             {
                 fStream.Close();
             }
-        }
-
-
-        private void EndWriteCallBack(IAsyncResult res)
-        {
-            WriteObject obj = (WriteObject)res.AsyncState;
-            FileStream fs = obj.FStream;
-            fs.EndWrite(res);
-        }
-    }
-    /// <summary>
-    /// Passes the stream to the write callback through AsyncState.
-    /// </summary>
-    class WriteObject
-    {
-        FileStream fStream;
-
-        public FileStream FStream
-        {
-            get { return fStream; }
-            set { fStream = value; }
         }
     }
 }
