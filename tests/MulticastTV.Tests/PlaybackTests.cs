@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -182,6 +184,52 @@ namespace MulticastTV.Tests
                 }
                 finally { Close(f); }
             }
+        }
+
+        [Fact]
+        public void ZoomIsKeptForEachChannelAndANewChannelShowsThePlainPicture()
+        {
+            Properties.Settings.Default.PerChEnabledV1 = true;
+            Properties.Settings.Default.PerChZoomRatioV1 = true;
+            ChannelSettings.List.Clear();
+            string shot = Path.Combine(TestMedia.Dir, "zoom-" + Guid.NewGuid().ToString("N") + ".png");
+            using (TestMedia.StartUdpStream(Port))
+            using (TestMedia.StartUdpStream(Port + 2))
+            {
+                Form1 f = Open();
+                try
+                {
+                    VlcMediaPlayer player = Field<VlcMediaPlayer>(f, "player");
+                    f.setChannel(Channel(1, "One", false), "TREEVIEW");
+                    WaitForVideo(player);
+                    Call(f, "vlcSetZoom", 2.0f);
+                    Pump(1000);
+                    // Two has nothing saved: One's zoom is not handed on, neither kept nor left in libVLC
+                    f.setChannel(Channel(2, "Two", false), "TREEVIEW");
+                    Assert.Equal(1.0f, Field<ChanSettings>(f, "curSettings").Zoom);
+                    WaitForVideo(player);
+                    Pump(1500);
+                    Assert.True(player.TakeSnapshot(shot, 0, 0));
+                    using (Image picture = Image.FromFile(shot))
+                        Assert.Equal(new Size(320, 240), picture.Size);
+                    f.setChannel(Channel(1, "One", false), "TREEVIEW");
+                    Assert.Equal(2.0f, Field<ChanSettings>(f, "curSettings").Zoom);
+                    Assert.Equal(1.0f, ChannelSettings.List.Find(ChannelSettings.byNameAndNumber(2, "Two")).Zoom);
+                }
+                finally
+                {
+                    Close(f);
+                    Properties.Settings.Default.PerChEnabledV1 = false;
+                    Properties.Settings.Default.PerChZoomRatioV1 = false;
+                }
+            }
+        }
+
+        static void WaitForVideo(VlcMediaPlayer player)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (player.VideoWidth <= 0 && sw.ElapsedMilliseconds < 20000)
+                Pump(100);
         }
 
         [Fact]

@@ -142,7 +142,7 @@ namespace MulticastTV
 
         /// <summary>
         /// Track ids belong to one stream, so they start unset. The rest keeps its value unless
-        /// the channel has saved settings.
+        /// the channel has saved settings (the picture, when kept per channel, returns to its plain state).
         /// </summary>
         private void loadChannelSettings()
         {
@@ -151,6 +151,8 @@ namespace MulticastTV
             if (!Properties.Settings.Default.PerChEnabledV1)
                 return;
             ChannelSetting cset = ChannelSettings.List.Find(ChannelSettings.byNameAndNumber(curcd.Num, curcd.Name));
+            if (Properties.Settings.Default.PerChZoomRatioV1 && (cset == null || cset.Zoom <= 0))
+                curSettings.Clear();
             if (cset == null)
                 return;
             if (Properties.Settings.Default.PerChAspectRatio && cset.AspectRatio != "") curar = cset.AspectRatio;
@@ -280,6 +282,9 @@ namespace MulticastTV
             int offset = (VoutModule == "Direct3d") ? curSettings.VertOffset : 0;
             int w = player.VideoWidth;
             int h = player.VideoHeight;
+            // Right after Play the new video has no size yet: decide when it has.
+            if (w <= 0 || h <= 0)
+                return;
             string geometry = null;
             if ((zoom != 1.0f || offset != 0) && w > 0 && h > 0)
             {
