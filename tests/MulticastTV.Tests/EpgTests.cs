@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -103,6 +104,30 @@ namespace MulticastTV.Tests
                 Assert.Equal("Second", tag[3]);
                 Assert.Equal(Properties.Settings.Default.EPGHighTextColor, list.Items[1].ForeColor);
                 Assert.Equal(Properties.Settings.Default.EPGTextColor, list.Items[0].ForeColor);
+            }
+        }
+
+        [Fact]
+        public void ProgrammeLinkGoesToTheBrowserFromTheMenuAndOnDoubleClick()
+        {
+            // xdg-open with no desktop named runs $BROWSER: this one writes down the link
+            string got = Path.Combine(Path.GetTempPath(), "mtv-browser-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(got + ".sh", "#!/bin/sh\necho \"$1\" >> " + got + "\n");
+            Process.Start("chmod", "+x " + got + ".sh").WaitForExit();
+            Environment.SetEnvironmentVariable("XDG_CURRENT_DESKTOP", null);
+            Environment.SetEnvironmentVariable("BROWSER", got + ".sh");
+            using (Form1 form = Open())
+            {
+                ListView list = ClickBeta(form);
+                Assert.True(WaitFor(() => list.Items.Count == 3));
+                list.Items[1].Selected = true;
+                typeof(Form1).GetMethod("openInExternalBrowserToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                typeof(Form1).GetMethod("listView1_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                string link = (string)((object[])list.Items[1].Tag)[1];
+                Assert.True(WaitFor(() => File.Exists(got) && File.ReadAllLines(got).Length == 2));
+                Assert.Equal(new[] { link, link }, File.ReadAllLines(got));
             }
         }
 

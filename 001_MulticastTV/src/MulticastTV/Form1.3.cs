@@ -569,7 +569,12 @@ namespace MulticastTV
                         // open it are ignored.
                         string uri = (string)((object[])li.SelectedItems[0].Tag)[1];
                         try
-                        { Process.Start(uri); }
+                        {
+                            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                                Process.Start("xdg-open", "\"" + uri + "\"");
+                            else
+                                Process.Start(uri);
+                        }
                         catch { }
                     }
                     break;
@@ -581,7 +586,10 @@ namespace MulticastTV
             try
             {
                 string uri = (string)((object[])listView1.SelectedItems[0].Tag)[1];
-                Process.Start(uri);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + uri + "\"");
+                else
+                    Process.Start(uri);
             }
             catch { }
         }
