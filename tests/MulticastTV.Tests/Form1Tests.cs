@@ -135,6 +135,20 @@ namespace MulticastTV.Tests
         }
 
         [Fact]
+        public void TreeAndGuideDividerStaysWhereItWasLeftOverRestarts()
+        {
+            Properties.Settings.Default.EPGView = true;
+            Properties.Settings.Default.splitter2 = 150;
+            for (int i = 0; i < 3; i++)
+            {
+                Form1 form = Open();
+                Pump(1500);
+                Close(form);
+            }
+            Assert.Equal(150, Properties.Settings.Default.splitter2);
+        }
+
+        [Fact]
         public void LastChannelNameStaysOnTheOsdAfterTheStart()
         {
             Form1 form = Open();

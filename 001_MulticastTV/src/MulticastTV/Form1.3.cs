@@ -999,6 +999,8 @@ namespace MulticastTV
                 TimerNetMonitor.Elapsed += new ElapsedEventHandler(TimerNetMonitor_Tick);
                 TimerNetMonitor.Start();
                 TimerNetMonitorGui.Start();
+                // Shown from the start: the text sets the status strip's height before the divider is placed.
+                TimerNetMonitorGui_Tick(this, EventArgs.Empty);
             }
         }
 
