@@ -135,6 +135,35 @@ namespace MulticastTV.Tests
         }
 
         [Fact]
+        public void MinimizeKeyOnThePictureWaitsUntilItsKeysAreLetGo()
+        {
+            // Mono misses a key let go in a minimized window, and would keep Shift on every later key
+            Process wm = Process.Start("jwm");
+            Pump(1000);
+            Form1 form = Open();
+            try
+            {
+                Pump(1000);
+                PictureBox picture = (PictureBox)Field(form, "pictureBox1");
+                picture.Focus();
+                Keys key = Properties.Settings.Default.KeyMinimize;
+                form.KeyEventHandler(key & Keys.KeyCode, key);
+                Call(form, "pictureBox1_KeyUp", picture, new KeyEventArgs(key));
+                Pump(500);
+                Assert.True(form.WindowState != FormWindowState.Minimized);
+                Call(form, "pictureBox1_KeyUp", picture, new KeyEventArgs(Keys.ShiftKey));
+                Pump(500);
+                Assert.Equal(FormWindowState.Minimized, form.WindowState);
+            }
+            finally
+            {
+                Close(form);
+                wm.Kill();
+                wm.WaitForExit();
+            }
+        }
+
+        [Fact]
         public void TreeAndGuideDividerStaysWhereItWasLeftOverRestarts()
         {
             Properties.Settings.Default.EPGView = true;

@@ -144,6 +144,14 @@ namespace MulticastTV
             e.IsInputKey = e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right;
             KeyEventHandler(e.KeyCode, e.KeyData);
         }
+        private void pictureBox1_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (minimizeOnKeyUp && e.Modifiers == Keys.None)
+            {
+                minimizeOnKeyUp = false;
+                WindowState = FormWindowState.Minimized;
+            }
+        }
         public void KeyEventHandler(System.Windows.Forms.Keys KeyCode, System.Windows.Forms.Keys KeyData)
         {
             // Volume is matched on KeyCode, so it ignores modifiers. The other configurable keys
@@ -301,7 +309,12 @@ namespace MulticastTV
             }
             if (KeyData == MulticastTV.Properties.Settings.Default.KeyMinimize)
             {
-                WindowState = FormWindowState.Minimized;
+                // From the picture it waits until its keys are let go (pictureBox1_KeyUp): Mono misses
+                // a key released while minimized, and would keep that modifier on every later key.
+                if (pictureBox1.Focused)
+                    minimizeOnKeyUp = true;
+                else
+                    WindowState = FormWindowState.Minimized;
             }
             if (KeyData == MulticastTV.Properties.Settings.Default.KeyQuit)
             {
