@@ -174,10 +174,7 @@ namespace MulticastTV.Tests
                 try
                 {
                     f.setChannel(Channel(1, "One", false), "TREEVIEW");
-                    VlcMediaPlayer player = Field<VlcMediaPlayer>(f, "player");
-                    Stopwatch sw = Stopwatch.StartNew();
-                    while (player.VideoWidth <= 0 && sw.ElapsedMilliseconds < 20000)
-                        Pump(100);
+                    WaitForVideo(Field<VlcMediaPlayer>(f, "player"));
                     Call(f, "vlcSetZoom", 2.0f);
                     // the 320x240 clip's middle 160x120, as left+top+right+bottom borders
                     Assert.Equal("80+60+80+60", Field<string>(f, "cropGeometry"));
