@@ -550,12 +550,21 @@ namespace MulticastTV
             updateAllListviewViews();
         }
 
-        private void openRecordingDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Opens a folder or link with its usual program: under Mono Process.Start of one throws,
+        /// so on Unix it goes to xdg-open.
+        /// </summary>
+        private static void openExternally(string target)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                Process.Start("xdg-open", "\"" + Properties.Settings.Default.RecFolder + "\"");
+                Process.Start("xdg-open", "\"" + target + "\"");
             else
-                Process.Start(Properties.Settings.Default.RecFolder);
+                Process.Start(target);
+        }
+
+        private void openRecordingDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            openExternally(Properties.Settings.Default.RecFolder);
         }
 
         private void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -569,12 +578,7 @@ namespace MulticastTV
                         // open it are ignored.
                         string uri = (string)((object[])li.SelectedItems[0].Tag)[1];
                         try
-                        {
-                            if (Environment.OSVersion.Platform == PlatformID.Unix)
-                                Process.Start("xdg-open", "\"" + uri + "\"");
-                            else
-                                Process.Start(uri);
-                        }
+                        { openExternally(uri); }
                         catch { }
                     }
                     break;
@@ -586,10 +590,7 @@ namespace MulticastTV
             try
             {
                 string uri = (string)((object[])listView1.SelectedItems[0].Tag)[1];
-                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    Process.Start("xdg-open", "\"" + uri + "\"");
-                else
-                    Process.Start(uri);
+                openExternally(uri);
             }
             catch { }
         }

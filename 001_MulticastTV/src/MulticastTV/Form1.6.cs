@@ -286,7 +286,7 @@ namespace MulticastTV
             if (w <= 0 || h <= 0)
                 return;
             string geometry = null;
-            if ((zoom != 1.0f || offset != 0) && w > 0 && h > 0)
+            if (zoom != 1.0f || offset != 0)
             {
                 int cw = (int)(w / zoom);
                 int ch = Math.Min((int)(h / zoom), h - Math.Abs(offset));
