@@ -66,6 +66,25 @@ namespace MulticastTV.Tests
             form.Dispose();
         }
 
+        /// <summary>Runs a test on the opened window under jwm, which the test then ends.</summary>
+        static void UnderWindowManager(Action<Form1> test)
+        {
+            Process wm = Process.Start("jwm");
+            Pump(1000);
+            Form1 form = Open();
+            try
+            {
+                Pump(1000);
+                test(form);
+            }
+            finally
+            {
+                Close(form);
+                wm.Kill();
+                wm.WaitForExit();
+            }
+        }
+
         static string[] Children(TreeNode node)
         {
             string[] names = new string[node.Nodes.Count];
@@ -138,12 +157,8 @@ namespace MulticastTV.Tests
         public void MinimizeKeyOnThePictureWaitsUntilItsKeysAreLetGo()
         {
             // Mono misses a key let go in a minimized window, and would keep Shift on every later key
-            Process wm = Process.Start("jwm");
-            Pump(1000);
-            Form1 form = Open();
-            try
+            UnderWindowManager(delegate(Form1 form)
             {
-                Pump(1000);
                 PictureBox picture = (PictureBox)Field(form, "pictureBox1");
                 picture.Focus();
                 Keys key = Properties.Settings.Default.KeyMinimize;
@@ -154,13 +169,7 @@ namespace MulticastTV.Tests
                 Call(form, "pictureBox1_KeyUp", picture, new KeyEventArgs(Keys.ShiftKey));
                 Pump(500);
                 Assert.Equal(FormWindowState.Minimized, form.WindowState);
-            }
-            finally
-            {
-                Close(form);
-                wm.Kill();
-                wm.WaitForExit();
-            }
+            });
         }
 
         [Fact]
@@ -265,25 +274,15 @@ namespace MulticastTV.Tests
         public void LeavingFullScreenGivesBackTheEarlierSize()
         {
             // the size is lost only under a window manager
-            Process wm = Process.Start("jwm");
-            Pump(1000);
-            Form1 form = Open();
-            try
+            UnderWindowManager(delegate(Form1 form)
             {
-                Pump(1000);
                 Rectangle before = form.Bounds;
                 Call(form, "setFullScreenMode");
                 Pump(1000);
                 Call(form, "setFullScreenMode");
                 Pump(1000);
                 Assert.Equal(before, form.Bounds);
-            }
-            finally
-            {
-                Close(form);
-                wm.Kill();
-                wm.WaitForExit();
-            }
+            });
         }
     }
 }
