@@ -38,6 +38,9 @@ namespace MulticastTV.Tests
             string s = Export(ExportToAtvlist.Start);
             Assert.Equal("CHANNEL=1;NAME=news;LOCKED=0;GROUP=info,local;AUDIO=eng+127.0.0.1:1234,slv+127.0.0.1:1235\r\n"
                 + "CHANNEL=2;NAME=Sport, HD;LOCKED=0;GROUP=sport;AUDIO=eng+127.0.0.1:1236\r\n", s);
+            // a row numbered 0 sorts first and starts the file with a line of its own
+            s = Export(delegate (string f) { ChannelTable.menu.Tables["Menu"].Rows.Add("127.0.0.1:1230", 0, "misc", "", "eng", false, false, ""); ExportToAtvlist.Start(f); });
+            Assert.StartsWith("CHANNEL=0;NAME=misc;LOCKED=0;GROUP=;AUDIO=eng+127.0.0.1:1230\r\nCHANNEL=1;", s);
         }
 
         [Fact]
@@ -79,6 +82,9 @@ namespace MulticastTV.Tests
             Assert.Contains("new news(slv) vod enabled \nsetup news(slv) input udp://@127.0.0.1:1235\n", vlm.Replace("\r", ""));
             string m3u = Export(delegate (string f) { new ExportToVLM().M3u(f, "127.0.0.1"); });
             Assert.Contains("#EXTINF:-1,2 - Sport, HD\nrtsp://127.0.0.1/Sport,HD\n", m3u.Replace("\r", ""));
+            // the playlist names the stream as the commands do, without spaces
+            m3u = Export(delegate (string f) { ChannelTable.menu.Tables["Menu"].Rows[1]["Audio"] = "slv hd"; new ExportToVLM().M3u(f, "127.0.0.1"); });
+            Assert.Contains("rtsp://127.0.0.1/news(slvhd)\n", m3u.Replace("\r", ""));
         }
 
         [Fact]
@@ -150,7 +156,8 @@ namespace MulticastTV.Tests
         [Fact]
         public void ConvertWritesTheFileAndProgressReachesTheEnd()
         {
-            string output = Path.Combine(Path.GetTempPath(), "mtv-convert-" + Guid.NewGuid().ToString("N") + ".ts");
+            // a comma in the name stays in the output path
+            string output = Path.Combine(Path.GetTempPath(), "mtv-convert, " + Guid.NewGuid().ToString("N") + ".ts");
             using (RemuxForm form = Convert(output, 0, 0, 0))
             {
                 Assert.Equal(100, form.progressBar1.Value);
@@ -168,6 +175,35 @@ namespace MulticastTV.Tests
             {
                 // The index (moov) that players need is written only when the muxer is finished.
                 Assert.Contains("moov", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(output)));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StopWhileTheInputOpensEndsTheConvert()
+        {
+            string output = Path.Combine(Path.GetTempPath(), "mtv-convert-" + Guid.NewGuid().ToString("N") + ".ts");
+            using (TestMedia.StartUdpStream(45081))
+            using (RemuxForm form = new RemuxForm())
+            {
+                form.Show();
+                form.Controls["textBox1"].Text = "udp://@127.0.0.1:45081";
+                form.Controls["textBox2"].Text = output;
+                form.button1.PerformClick();
+                ((Button)form.Controls["button4"]).PerformClick();
+                DateTime until = DateTime.Now.AddSeconds(3);
+                while (DateTime.Now < until)
+                {
+                    Pump();
+                }
+                long length = File.Exists(output) ? new FileInfo(output).Length : 0;
+                until = DateTime.Now.AddSeconds(2);
+                while (DateTime.Now < until)
+                {
+                    Pump();
+                }
+                Assert.Equal(length, File.Exists(output) ? new FileInfo(output).Length : 0);
+                Assert.True(form.button1.Enabled);
                 form.Close();
             }
         }

@@ -32,8 +32,8 @@ namespace MulticastTV
                 string locked = "LOCKED=0";
 
                 // Rows (5,a) and (5,b) give one line "CHANNEL=5;...;AUDIO=fa+a,fb+b"; a row
-                // numbered 0 is always appended to the previous line.
-                if (chan != num && num != 0) // first time and channel number changed
+                // numbered 0 is appended to the previous line, or starts the first one.
+                if ((chan != num && num != 0) || channels.Length == 0) // first time and channel number changed
                 {
                     channels.Append("\r\nCHANNEL="+num.ToString()+";NAME="+name+";"+locked+";GROUP="+group+";AUDIO="+freq+"+"+atsc);
                 }

@@ -72,7 +72,7 @@ namespace MulticastTV
                     else
                     {
                         sw.WriteLine("#EXTINF:-1," + num + " - " + name + " (" + groupname +")");
-                        sw.WriteLine("rtsp://" + rtpip + "/" + name.Replace(" ", "") + "("+groupname+")" );
+                        sw.WriteLine("rtsp://" + rtpip + "/" + name.Replace(" ", "") + "("+groupname.Replace(" ", "")+")" );
                     }
                     channelnum = num;
                 }

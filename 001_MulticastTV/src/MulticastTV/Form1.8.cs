@@ -42,7 +42,7 @@ namespace MulticastTV
                         media_rec = vlc_rec.NewMedia(Encoding.UTF8.GetBytes(Properties.Settings.Default.PlaylistPrefix + ip));
                     else
                         media_rec = vlc_rec.NewMedia(Encoding.UTF8.GetBytes(ip));
-                    media_rec.AddOption(Encoding.UTF8.GetBytes(":sout=#std{access=file,mux=" + format + ",dst=" + file + "}"));
+                    media_rec.AddOption(Encoding.UTF8.GetBytes(":sout=#std{access=file,mux=" + format + ",dst=\"" + file + "\"}"));
                     player_rec.Load(media_rec);
                     media_rec.Dispose();
                     player_rec.Play();

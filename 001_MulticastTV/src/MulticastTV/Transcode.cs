@@ -90,30 +90,30 @@ namespace MulticastTV
 			if (Environment.OSVersion.Platform == PlatformID.Unix) opts = Array.FindAll(opts, o => o != "--dummy-quiet" && o != "--no-high-priority");
 
 			// Four chains depending on which tracks are re-encoded; with neither, the stream is
-			// only remuxed into the new container.
+			// only remuxed into the new container. The output is quoted, so a comma stays in its path.
 			if (acodec.Length > 0 && vcodec.Length > 0)
 			{
 				sout_opts = ":sout=#transcode{vcodec=" + vcodec + ",vb=" + vbrate
 							+ ",acodec=" + acodec + ",ab=" + abrate + ",scale=1,deinterlace,audio-sync,"
 							+ samplerate + "}"
-							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=" + output + "}" + dup + "}";
+							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=\"" + output + "\"}" + dup + "}";
 			}
 			else if (acodec.Length == 0 && vcodec.Length > 0)
 			{
 				sout_opts = ":sout=#transcode{vcodec=" + vcodec + ",vb=" + vbrate
 							+ ",scale=1,deinterlace,"
 							+ samplerate + "}"
-							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=" + output + "}" + dup + "}";
+							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=\"" + output + "\"}" + dup + "}";
 			}
 			else if (acodec.Length > 0 && vcodec.Length == 0)
 			{
 				sout_opts = ":sout=#transcode{acodec=" + acodec + ",ab=" + abrate + ","
 							+ samplerate + "}"
-							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=" + output + "}" + dup + "}";
+							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=\"" + output + "\"}" + dup + "}";
 			}
 			else
 			{
-				sout_opts = ":sout=#duplicate{dst=standard{access=file,mux=" + mux + ",dst=" + output + "}" + dup + "}";
+				sout_opts = ":sout=#duplicate{dst=standard{access=file,mux=" + mux + ",dst=\"" + output + "\"}" + dup + "}";
 			}
 
 			vlc_trans = new VideoLan.VideoLanClient(pluginpath, opts);
@@ -144,23 +144,25 @@ namespace MulticastTV
 				player_trans.PositionChanged -= new EventHandler<VideoLan.PositionChangedEventArgs>(player_trans_PositionChanged);
 				player_trans.StateChanged -= new EventHandler<VideoLan.StateChangedEventArgs>(player_trans_StateChanged);
 
-				if (player_trans.State == VideoLan.VlcMediaState.Playing)
+				if (player_trans.State != VideoLan.VlcMediaState.Stopped)
 				{
 					player_trans.Stop();
 				}
 			}
 		}
 		/// <summary>
-		/// Only drops the references; nothing is disposed here.
+		/// Releases the player and the libVLC instance and drops the references.
 		/// </summary>
 		public void clean()
 		{
 			if (player_trans != null)
 			{
+				player_trans.Dispose();
 				player_trans = null;
 			}
 			if (vlc_trans != null)
 			{
+				vlc_trans.Dispose();
 				vlc_trans = null;
 			}
 		}
