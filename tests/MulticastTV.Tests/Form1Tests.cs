@@ -250,6 +250,50 @@ namespace MulticastTV.Tests
         }
 
         [Fact]
+        public void TableOpensBesideAWideTreeAndTheWheelStopsAtTheLastRow()
+        {
+            Form1 form = Open();
+            Size size = form.Size;
+            try
+            {
+                DataGridView grid = (DataGridView)Field(form, "dataGridView1");
+                SplitContainer split = (SplitContainer)Field(form, "splitContainer1");
+                // the picture beside the tree is narrower than the table
+                form.Width = split.Panel2.Width + 150;
+                int height = form.Height;
+                Call(form, "showchannelTable");
+                Assert.Equal(height, form.Height);
+                Assert.True(form.Width - split.Panel2.Width >= 200);
+
+                Call(form, "fillTable", "@All");
+                Rectangle row = grid.GetRowDisplayRectangle(1, true);
+                Call(form, "dataGridView1_MouseWheel", grid, new MouseEventArgs(MouseButtons.None, 0, row.X + 5, row.Y + 5, -120));
+                Assert.Equal(2, grid.FirstDisplayedScrollingRowIndex);
+            }
+            finally
+            {
+                // the size is saved at exit and the next window opens with it
+                form.Size = size;
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void PointerHidesInFullScreenWhenIdleAndComesBackOnLeaving()
+        {
+            Form1 form = Open();
+            try
+            {
+                Call(form, "setFullScreenMode");
+                Call(form, "TimerMouseHide_Tick", null, EventArgs.Empty);
+                Assert.False((bool)Field(form, "mouseshown"));
+                Call(form, "setFullScreenMode");
+                Assert.True((bool)Field(form, "mouseshown"));
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
         public void HelpOpensTheHelpFileBesideTheExe()
         {
             // Mono hands the file to the viewer MONO_HELP_VIEWER names: this one copies it.

@@ -153,6 +153,10 @@ namespace MulticastTV.Tests
                 Assert.Equal(1.0f, cs.Zoom);
                 Call(f, "cycleZoom", false);
                 Assert.Equal(1.0f, cs.Zoom);
+                // a zoom picked from the menu is where the keys go on from
+                Field<ToolStripMenuItem>(f, "toolStripMenuItem13").PerformClick();
+                Call(f, "cycleZoom", true);
+                Assert.Equal(1.6f, cs.Zoom);
 
                 Panel top = Field<Panel>(f, "panel2");
                 for (int i = 0; i < 5; i++) Call(f, "cycleMask", true);
@@ -241,9 +245,12 @@ namespace MulticastTV.Tests
                 Call(f, "toggleSinglePIP");
                 Pump(200);
                 System.Drawing.Size client = f.pip_last_instance.ClientSize;
+                VlcMediaPlayer pip = (VlcMediaPlayer)typeof(VlcNewWindowForm).GetField("player_new", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f.pip_last_instance);
                 f.pip_last_instance.exit();
                 // the designer's client size, which libVLC's window must not outgrow
                 Assert.Equal(new System.Drawing.Size(400, 225), client);
+                // closing the window stops and releases its player
+                Assert.Equal(IntPtr.Zero, pip.p_mi);
             }
             finally { Close(f); }
         }

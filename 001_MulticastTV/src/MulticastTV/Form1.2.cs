@@ -950,6 +950,12 @@ namespace MulticastTV
             else
             {
                 TimerMouseHide.Stop();
+                // A pointer hidden in full screen is shown again.
+                if (!mouseshown)
+                {
+                    Cursor.Show();
+                    mouseshown = true;
+                }
                 if (allwaysOnTopToolStripMenuItem.CheckState == CheckState.Checked)
                     this.TopMost = true;
                 if (this.panel4.Visible)
@@ -1070,10 +1076,9 @@ namespace MulticastTV
                     {
                         this.panel1.Location = new System.Drawing.Point(25, 60 + this.Height / 24);
                     }
-                    // If the table would not fit, the form is resized with height and width passed
-                    // in swapped order.
+                    // If the table would not fit, the form is widened until it does; the height stays.
                     if (this.panel1.Width > this.Width - sp1.Width)
-                        this.Size = new System.Drawing.Size(this.Height, this.panel1.Width + 10);
+                        this.Size = new System.Drawing.Size(sp1.Width + this.panel1.Width + 10, this.Height);
                     // The table is capped at 370 px. When the picture is too short for that, it is
                     // shrunk to the picture height minus 70 in window mode or minus 100 in normal
                     // mode, making room for the chrome.

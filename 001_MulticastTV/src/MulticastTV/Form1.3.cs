@@ -399,7 +399,7 @@ namespace MulticastTV
                             Math.Max((dataGridView1.FirstDisplayedScrollingRowIndex - 3), 0);
                     if (e.Delta < -16)
                         dataGridView1.FirstDisplayedScrollingRowIndex =
-                            Math.Min((dataGridView1.FirstDisplayedScrollingRowIndex + 3), rowscount);
+                            Math.Min((dataGridView1.FirstDisplayedScrollingRowIndex + 3), rowscount - 1);
                 }
             }
         }
@@ -470,7 +470,8 @@ namespace MulticastTV
                         // only while neither the channel table nor the daily guide is open.
                         if (mouseshown) hiddenMousePos = Cursor.Position; //at first time saving mouse pos for mouse hide patch 
                         TimerMouseHide.Stop();
-                        TimerMouseHide.Start();
+                        Cursor.Hide();
+                        mouseshown = false;
                     }
             }
         }
@@ -988,10 +989,10 @@ namespace MulticastTV
 
         private void initNetmeterTimer()
         {
-            // Old timers are disposed first so repeated calls do not stack several one-second
-            // handlers.
+            // The old timer is disposed and the designer's GUI timer stopped first, so repeated
+            // calls do not stack several one-second handlers.
             if (TimerNetMonitor != null) TimerNetMonitor.Dispose();
-            if (TimerNetMonitorGui != null) TimerNetMonitorGui.Dispose();
+            if (TimerNetMonitorGui != null) TimerNetMonitorGui.Stop();
             if (Properties.Settings.Default.ShowStatusStripDetails)
             {
                 // System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread.

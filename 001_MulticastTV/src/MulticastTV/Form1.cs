@@ -998,11 +998,14 @@ namespace MulticastTV
             // here are the same ones the menu handlers and cycleZoom pass in. A zoom value outside
             // that list checks no item and leaves czoom unchanged.
             r = (float)Math.Round((double)r, 2);
-            // When a menu item is given, the click itself is the selection. The item is checked,
-            // the zoom goes straight to VLC and the status text is cleared, without syncing czoom.
+            // When a menu item is given, the click itself is the selection. The item is checked and
+            // czoom synced as below, the layout is recomputed as cycleZoom does, the zoom goes to
+            // VLC and the status text is cleared.
             if (cb != null)
             {
+                zoomGuiUpdate(null, r, false);
                 cb.CheckState = CheckState.Checked;
+                pictureDimensions();
                 vlcSetZoom(r);
                 this.toolStripStatusGeneralInfo.Text = "";
                 return;

@@ -209,6 +209,12 @@ namespace MulticastTV
 
         private void stopAndClean()
         {
+            if (player_new != null)
+            {
+                player_new.Stop();
+                player_new.Dispose();
+                vlc_new.Dispose();
+            }
             player_new = null;
             vlc_new = null;
             // Forces a collection so the dropped player objects are reclaimed right away.
