@@ -151,12 +151,48 @@ namespace MulticastTV.Tests
         public void ChannelMissingFromTheFileGetsAnEmptyList()
         {
             Channels();
+            Assert.Empty(Fetch("Gamma Movies").EpgData);
+        }
+
+        static epgResult Fetch(string channel)
+        {
             epgResult got = null;
             Epg epg = new Epg();
             epg.Finished += delegate(epgResult r) { got = r; };
-            epg.start("Gamma Movies", new epgResult("udp://@127.0.0.1:5002", "Gamma Movies", "main_listview"));
+            epg.start(channel, new epgResult("", channel, "main_listview"));
             Assert.True(WaitFor(() => got != null));
-            Assert.Empty(got.EpgData);
+            return got;
+        }
+
+        [Fact]
+        public void StartTimesWithoutAZoneAreLocalTime()
+        {
+            Channels();
+            string file = Path.Combine(Path.GetTempPath(), "mtv-epg-local.xml");
+            File.WriteAllText(file, "<tv><channel id=\"beta.test\"><display-name>Beta Sport</display-name></channel>"
+                + "<programme start=\"" + DateTime.Today.AddMinutes(1).ToString("yyyyMMddHHmmss") + "\" channel=\"beta.test\"><title>First</title></programme></tv>");
+            string saved = Properties.Settings.Default.XmltvFile;
+            Properties.Settings.Default.XmltvFile = file;
+            try
+            {
+                epgResult got = Fetch("Beta Sport");
+                Assert.Equal("First", Assert.Single(got.EpgData)[1]);
+            }
+            finally { Properties.Settings.Default.XmltvFile = saved; }
+        }
+
+        [Fact]
+        public void GuideSourceWithoutANamesFileListsTheChannelsToName()
+        {
+            Channels();
+            Properties.Settings.Default.EPGPlugin = "mtv-no-names";
+            try
+            {
+                Fetch("Beta Sport");
+                // the rows the preferences' names table shows, one per channel
+                Assert.Equal(2, pluginNames.PluginDt.Rows.Count);
+            }
+            finally { Properties.Settings.Default.EPGPlugin = "xmltv"; }
         }
 
         [Fact]

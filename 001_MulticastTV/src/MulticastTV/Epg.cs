@@ -58,12 +58,14 @@ namespace MulticastTV
                         return;
                     if (source == XMLTV)
                     {
-                        // A new or rewritten file is read again.
+                        // A new or rewritten file is read again, and the names looked up again: a
+                        // file that was missing before gave none.
                         string file = Properties.Settings.Default.XmltvFile;
                         DateTime time = File.GetLastWriteTime(file);
                         if (file != docFile || time != docTime)
                         {
                             xmltv.reload();
+                            namesFor = null;
                             docFile = file;
                             docTime = time;
                         }

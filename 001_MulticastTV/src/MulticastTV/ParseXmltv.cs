@@ -28,14 +28,14 @@ namespace MulticastTV {
             if (!initialized) {
                 string file = Properties.Settings.Default.XmltvFile;
                 if (File.Exists(file)) {           
+                    XmlTextReader reader = new XmlTextReader(file);
                     try {
-                        XmlTextReader reader = new XmlTextReader(file);
                         // A null resolver stops external DTDs and entities from being fetched.
                         reader.XmlResolver = null;
                         m_doc = new XPathDocument(reader);
-                        reader.Close();
                     }
                     catch { return false; }
+                    finally { reader.Close(); }
                     m_nav = m_doc.CreateNavigator();
                     initialized = true;
                     return true;
@@ -84,8 +84,8 @@ namespace MulticastTV {
                         if (nav2.Name == "start") {
                             start_string = nav2.Value;
                             // tzchecked is never set here, so every start value re-checks the
-                            // suffix and can overwrite tz. Values ending in a digit, as in
-                            // "+0100", keep tz empty and take the numeric-offset path.
+                            // suffix and can overwrite tz. Values ending in a zone such as
+                            // "+0100" keep tz empty and take the numeric-offset path.
                             if (!tzchecked) {
                                 if (start_string.EndsWith("CET")) {
                                     tz = "+01:00";
@@ -93,7 +93,7 @@ namespace MulticastTV {
                                     tz = "+02:00";
                                 }else if (start_string.EndsWith("GMT")) {
                                     tz = "gmt";
-                                } else if(!start_string.EndsWith("0")) {
+                                } else if(!start_string.EndsWith("0") || start_string.Length < 20) {
                                     tz = "local";
                                 }
                             }

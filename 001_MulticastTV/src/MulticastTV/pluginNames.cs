@@ -95,7 +95,7 @@ namespace MulticastTV
 
             if (pluginDt.Rows.Count > 0) { pluginDt.Rows.Clear(); }
 
-            if (xmlfile != "") { pluginDt.ReadXml(xmlfile); }
+            if (xmlfile != "" && File.Exists(xmlfile)) { pluginDt.ReadXml(xmlfile); }
             updateChannels();
         }
 
