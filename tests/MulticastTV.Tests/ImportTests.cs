@@ -69,6 +69,9 @@ namespace MulticastTV.Tests
             DataTable t = Import(".txt", Text("hello\n#EXTINF:0,2 - Sport\nudp://@239.1.1.2:1234\n"));
             Assert.Equal(1, t.Rows.Count);
             Assert.Equal("News", t.Rows[0]["Name"]);
+            t = Import(".m3u", Text(""));
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal("News", t.Rows[0]["Name"]);
         }
 
         /// <summary>A BIFF2 worksheet stream: BOF, one LABEL or NUMBER record per cell, EOF.</summary>

@@ -130,8 +130,11 @@ namespace MulticastTV
             line = m3ufile.ReadLine();
             // Only files whose first line starts with #EXTM3U are read. Any other file returns
             // with no rows added.
-            if (!line.StartsWith("#EXTM3U"))
+            if (line == null || !line.StartsWith("#EXTM3U"))
+            {
+                m3ufile.Close();
                 return;
+            }
 
             line = m3ufile.ReadLine();
             while (line != null)
@@ -191,7 +194,7 @@ namespace MulticastTV
                             int x1 = line.IndexOf(":") + 1;
                             int x2 = line.IndexOf(",");
                             int ex = 0;
-                            string extraidinfo = line.Substring(x1, x2 - x1);
+                            string extraidinfo = line.Substring(x1, Math.Max(0, x2 - x1));
                             if (Int32.TryParse(extraidinfo, out ex))
                             {
                                 if (ex != 0)
@@ -209,8 +212,8 @@ namespace MulticastTV
                             NeedsAdditionalInfo = false;
                         }
                         // Expects "group;prefix;id". The prefix goes in front of the following
-                        // addresses, and the id fills EpgId.
-                        string[] tmpArr = line.Split(":".ToCharArray())[1].Split(";".ToCharArray());
+                        // addresses, and the id fills EpgId. A missing field reads as empty.
+                        string[] tmpArr = (line.Split(":".ToCharArray())[1] + ";;").Split(";".ToCharArray());
                         grp = tmpArr[0];
                         tmpExtTv = tmpArr[1];
                         ContentId = tmpArr[2];
