@@ -113,15 +113,14 @@ namespace MulticastTV
             }
             catch (SocketException ex)
             {
-                if (ex.SocketErrorCode == SocketError.AddressAlreadyInUse)
+                // Any failed bind ends here; an unbound socket would throw on its first receive.
+                Console.Write(ex.Message);
+                if (sock != null)
                 {
-                    if (sock != null)
-                    {
-                        sock.Close();
-                        sock = null;
-                    }
-                    return;
+                    sock.Close();
+                    sock = null;
                 }
+                return;
             }
             sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, this.timeout);
             // Sends and joins the group on the configured interface rather than the system
@@ -192,8 +191,8 @@ namespace MulticastTV
             {
                 int offset = 0;
                 // A 1500-byte datagram carries up to seven 188-byte transport packets (7 × 188 =
-                // 1316). Only packets starting with sync byte 0x47 are copied.
-                for (int i = 0; i < flags; i += 188)
+                // 1316). Only whole packets starting with sync byte 0x47 are copied.
+                for (int i = 0; i + 188 <= flags; i += 188)
                 {
 
                     if (buffer[i] == syncByte[0])
