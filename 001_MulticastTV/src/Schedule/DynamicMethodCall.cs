@@ -97,12 +97,12 @@ namespace Schedule
 			// Runs Execute on a thread-pool thread, and the callback runs there when it finishes.
 			// Each call replaces the delegate held in _exec.
 			_exec = new Exec(Execute);
-			return(_exec.BeginInvoke(callback, null));
+			return(_exec.BeginInvoke(callback, obj));
 		}
 		public IAsyncResult BeginExecute(IParameterSetter Params, AsyncCallback callback, object obj)
 		{
 			Exec2 exec = new Exec2(Execute);
-			return(exec.BeginInvoke(Params, callback, null));
+			return(exec.BeginInvoke(Params, callback, obj));
 		}
 		#endregion
 	}

@@ -282,7 +282,7 @@ namespace VideoLan
         /// Number of chapters in title, or -1.
         /// </returns>
         [DllImport("libvlc", EntryPoint = "libvlc_media_player_get_chapter_count_for_title", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libvlc_media_player_get_chapter_count_for_title(IntPtr p_media_player);
+        public static extern int libvlc_media_player_get_chapter_count_for_title(IntPtr p_media_player, int i_title);
 
         /// <summary>
         /// </summary>

@@ -108,7 +108,7 @@ namespace VideoLan
         /// The Current Aspect Ratio
         /// </returns>
         [DllImport("libvlc", EntryPoint = "libvlc_video_get_aspect_ratio", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string libvlc_video_get_aspect_ratio(IntPtr p_mi);
+        public static extern IntPtr libvlc_video_get_aspect_ratio(IntPtr p_mi);
 
         /// <summary>
         /// Set the video aspect ratio to a human readable 
@@ -284,7 +284,7 @@ namespace VideoLan
         /// The crop filter geometry string
         /// </returns>
         [DllImport("libvlc", EntryPoint = "libvlc_video_get_crop_geometry", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string libvlc_video_get_crop_geometry(IntPtr p_media_player);
+        public static extern IntPtr libvlc_video_get_crop_geometry(IntPtr p_media_player);
 
         #region Subtitles
 

@@ -51,12 +51,12 @@ namespace VideoLan
     [StructLayout(LayoutKind.Sequential)]
     internal struct media_player_seekable_changed
     {
-        public long new_seekable;
+        public int new_seekable;
     }
     [StructLayout(LayoutKind.Sequential)]
     internal struct media_player_pausable_changed
     {
-        public long new_pausable;
+        public int new_pausable;
     }
     /// <summary>
     /// psz_filename points to a native string owned by libVLC. Copy it while handling the event,

@@ -72,10 +72,15 @@ namespace VideoLan
 
             // libvlc takes the argument count separately from the array, so the two must match. A
             // null args throws here, before the native call.
-            p_instance = LibVlcCore.libvlc_new(args.Length, args);
-
-            // Restore current dir.
-            Environment.CurrentDirectory = CurrDir;
+            try
+            {
+                p_instance = LibVlcCore.libvlc_new(args.Length, args);
+            }
+            finally
+            {
+                // Restore current dir.
+                Environment.CurrentDirectory = CurrDir;
+            }
         }
 
         /**
