@@ -78,28 +78,28 @@ namespace MulticastTV
                         
                         // The invariant culture matches the way saveToFile writes MaskRatio and
                         // Zoom.
-                        float.TryParse(lMaskRatio, NumberStyles.Float, provider, out setMaskRatio);
+                        if (!float.TryParse(lMaskRatio, NumberStyles.Float, provider, out setMaskRatio)) setMaskRatio = 1.0f;
                         string lMode = lsplit[5];
 
                         string lSubPID = lsplit[6];
                         int setSubPID = -1;
-                        int.TryParse(lSubPID, out setSubPID);
+                        if (!int.TryParse(lSubPID, out setSubPID)) setSubPID = -1;
                         
                         string lAudPID = lsplit[7];
                         int setAudPID = -1;
-                        int.TryParse(lAudPID, out setAudPID);
+                        if (!int.TryParse(lAudPID, out setAudPID)) setAudPID = -1;
 
                         string lVidPID = lsplit[8];
                         int setVidPID = -1;
-                        int.TryParse(lVidPID, out setVidPID);
+                        if (!int.TryParse(lVidPID, out setVidPID)) setVidPID = -1;
 
                         string lVol = lsplit[9];
                         int setVol = -1;
-                        int.TryParse(lVol, out setVol);
+                        if (!int.TryParse(lVol, out setVol)) setVol = -1;
 
                         string lZoom = lsplit[10];
                         float setZoom = -1;
-                        float.TryParse(lZoom, NumberStyles.Float, provider, out setZoom);
+                        if (!float.TryParse(lZoom, NumberStyles.Float, provider, out setZoom)) setZoom = -1;
 
                         string lOverscan = lsplit[11];
                         bool overscan = false;

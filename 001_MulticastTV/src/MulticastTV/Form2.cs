@@ -173,9 +173,9 @@ namespace MulticastTV
 					t = ItemTimeB.Subtract(ItemTimeA).TotalMinutes;
 					doneT = DateTime.Now.Subtract(ItemTimeA).TotalMinutes;
 					// Elapsed share of the current show. Start 20:00, next 21:00, now 20:15 gives
-					// 15 / 60 = 0.25 and diff "45 min". If both times are equal, the float
-					// division gives infinity instead of throwing, and Paint skips the bar.
-					percent = (float)doneT / (float)t;
+					// 15 / 60 = 0.25 and diff "45 min", capped at 1 as in refreshTimeLine. If both times
+					// are equal, the float division gives infinity instead of throwing, and Paint skips the bar.
+					percent = Math.Min((float)doneT / (float)t, 1.0f);
 					// The quoted part is a literal, so minutes round to a whole number, e.g. 44.6
 					// becomes "45 min". The value goes negative once the next show's start has
 					// passed.
@@ -222,10 +222,9 @@ namespace MulticastTV
 		private void EPGWindow_Paint(object sender, PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			// Layout comes from the clip rectangle, which matches the client area because every
-			// caller invalidates the whole ClientRectangle before Update.
+			// Layout comes from the client area, so a repaint of only a strip draws the same picture.
 			int ClipWidth = e.ClipRectangle.Width, Width = this.Width, ClipHeight = e.ClipRectangle.Height, Height = this.Height;
-			int cw = e.ClipRectangle.Width, ch = e.ClipRectangle.Height;
+			int cw = this.ClientRectangle.Width, ch = this.ClientRectangle.Height;
 			// Track is inset 3% each side and is 4 px tall, centred vertically. At 512x64 it is
 			// x=15, y=30, width 512 - 30 = 482.
 			Rectangle timerect1 = new Rectangle((int)(float)(cw * 0.03), (int)(float)(ch / 2) - 2, (int)(float)cw - (int)(float)(cw * 0.06), 4);
@@ -238,11 +237,13 @@ namespace MulticastTV
 			{
 				LinearGradientBrush timerect1backgroundbrush = new LinearGradientBrush(timerect1, Color.FromArgb(40, 28, 192, 0), Color.FromArgb(40, 35, 246, 0), LinearGradientMode.Horizontal);
 				g.FillRectangle(timerect1backgroundbrush, timerect1);
+				timerect1backgroundbrush.Dispose();
 
 				if (percent != 0 && !float.IsInfinity(percent) && timerect2.Width > 0)
 				{
 					LinearGradientBrush timerect2backgroundbrush = new LinearGradientBrush(timerect2, Color.FromArgb(255, 28, 192, 0), Color.FromArgb(255, 35, 246, 0), LinearGradientMode.Horizontal);
 					g.FillRectangle(timerect2backgroundbrush, timerect2);
+					timerect2backgroundbrush.Dispose();
 				}
 
 				// Create string formatting options.
@@ -273,6 +274,9 @@ namespace MulticastTV
 
 				Rectangle rect4 = new Rectangle((int)(float)(cw * 0.03), (int)(float)(ch / 2) + 1, (int)(float)(cw * 0.75), (int)(float)(ch / 2));
 				e.Graphics.DrawString(itemb, font, Brushes.White, rect4, format_2);
+				font.Dispose();
+				format_1.Dispose();
+				format_2.Dispose();
 			}
 		}
 
@@ -339,7 +343,7 @@ namespace MulticastTV
 				else if (Settings.Default.EpgPopUpAlign == "left")
 				{
 					WindowLoc = Settings.Default.EpgPopUpXOffset + parent.Location.X;// 左
-					if (WindowLoc + WindowWidth <= Width)
+					if (WindowLoc + WindowWidth > parent.Width + parent.Location.X)
 					{
 						WindowLoc = 0;
 					}
@@ -512,6 +516,7 @@ namespace MulticastTV
 				// designer size, taller than the window, and centred text fell below it.
 				Rectangle inner = new Rectangle(osdBorder, osdBorder, Math.Max(1, Width - osdBorder), Math.Max(1, Height - osdBorder));
 				Rectangle outer = new Rectangle(0, 0, Width, Height);
+				SolidBrush brush = new SolidBrush(color);
 
 				if (align == "left")
 				{
@@ -521,19 +526,20 @@ namespace MulticastTV
 						for (int yborder = 0; yborder <= osdBorder; ++yborder)
 						{
 							outer.Y = yborder;
-							e.Graphics.DrawString(input, font, new SolidBrush(Color.Black), outer, stringFormat2);
+							e.Graphics.DrawString(input, font, Brushes.Black, outer, stringFormat2);
 						}
 					}
 
-					e.Graphics.DrawString(input, font, new SolidBrush(color), inner, stringFormat2);
+					e.Graphics.DrawString(input, font, brush, inner, stringFormat2);
 				}
 				else if (align == "right")
 				{
 					// In right mode, a grey run of "l" glyphs is drawn behind the text as a
 					// backdrop.
 					e.Graphics.DrawString("llllllllll", font, Brushes.Gray, inner, stringFormat2);
-					e.Graphics.DrawString(input, font, new SolidBrush(color), inner, stringFormat2);
+					e.Graphics.DrawString(input, font, brush, inner, stringFormat2);
 				}
+				brush.Dispose();
 			}
 		}
 		

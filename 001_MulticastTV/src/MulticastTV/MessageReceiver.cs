@@ -49,18 +49,20 @@ namespace MulticastTV
 
             MouseButtons button = MouseButtons.None;
 
-            switch (m.WParam.ToInt32())
+            switch (m.Msg)
             {
                 case WM_LBUTTONUP:
                     button = MouseButtons.Left;
                     break;
                 case WM_LBUTTONDOWN:
+                case WM_LBUTTONDBLCLK:
                     button = MouseButtons.Left;
                     break;
                 case WM_RBUTTONUP:
                     button = MouseButtons.Right;
                     break;
                 case WM_RBUTTONDOWN:
+                case WM_RBUTTONDBLCLK:
                     button = MouseButtons.Right;
                     break;
             }
@@ -68,7 +70,7 @@ namespace MulticastTV
             int clickCount = 1;
             if (button != MouseButtons.None)
             {
-                if (m.WParam.ToInt32() == WM_LBUTTONDBLCLK || m.WParam.ToInt32() == WM_RBUTTONDBLCLK)
+                if (m.Msg == WM_LBUTTONDBLCLK || m.Msg == WM_RBUTTONDBLCLK)
                 {
                     clickCount = 2;
                 }

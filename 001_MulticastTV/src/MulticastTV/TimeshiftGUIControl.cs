@@ -40,7 +40,9 @@ namespace MulticastTV
             Rectangle leftRectBar = new Rectangle(recBar.X, recBar.Y, shifted_length_in_px, recBar.Height);
             Rectangle rightRectBar = new Rectangle(shifted_length_in_px + 1, recBar.Y, recBar.Width - shifted_length_in_px-1, recBar.Height);
             e.Graphics.FillRectangle(new SolidBrush(inTimeshiftWindow), leftRectBar);
-            e.Graphics.FillRectangle(new LinearGradientBrush(rightRectBar, inTimeshiftWindow, warningMode, LinearGradientMode.Horizontal), rightRectBar);
+            // LinearGradientBrush throws on an empty rectangle, as on a control about 30 px wide or less.
+            if (rightRectBar.Width > 0 && rightRectBar.Height > 0)
+                e.Graphics.FillRectangle(new LinearGradientBrush(rightRectBar, inTimeshiftWindow, warningMode, LinearGradientMode.Horizontal), rightRectBar);
             // A quarter of the height, never below 6. A height of 40 gives 10.
             int fontSize = Math.Max(6, (int)(0.25f * this.Height));
 
