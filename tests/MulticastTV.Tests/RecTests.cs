@@ -167,7 +167,8 @@ namespace MulticastTV.Tests
                 ToolStripMenuItem item = (ToolStripMenuItem)Field(form, "recordNowF7ToolStripMenuItem");
                 item.PerformClick();
                 Pump(500);
-                byte[] ours = new byte[7 * 188], other = new byte[7 * 188];
+                // Ours end in the start of a packet that the datagram does not hold whole: it is not recorded.
+                byte[] ours = new byte[6 * 188 + 12], other = new byte[7 * 188];
                 for (int n = 0; n < 400; n++)
                 {
                     // Every byte after the sync byte holds the packet's number modulo 250; the other group's hold 255.
