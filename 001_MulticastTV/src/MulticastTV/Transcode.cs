@@ -90,30 +90,31 @@ namespace MulticastTV
 			if (Environment.OSVersion.Platform == PlatformID.Unix) opts = Array.FindAll(opts, o => o != "--dummy-quiet" && o != "--no-high-priority");
 
 			// Four chains depending on which tracks are re-encoded; with neither, the stream is
-			// only remuxed into the new container. The output is quoted, so a comma stays in its path.
+			// only remuxed into the new container. The output path is quoted once for all four, so a comma stays in it.
+			output = "\"" + output + "\"";
 			if (acodec.Length > 0 && vcodec.Length > 0)
 			{
 				sout_opts = ":sout=#transcode{vcodec=" + vcodec + ",vb=" + vbrate
 							+ ",acodec=" + acodec + ",ab=" + abrate + ",scale=1,deinterlace,audio-sync,"
 							+ samplerate + "}"
-							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=\"" + output + "\"}" + dup + "}";
+							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=" + output + "}" + dup + "}";
 			}
 			else if (acodec.Length == 0 && vcodec.Length > 0)
 			{
 				sout_opts = ":sout=#transcode{vcodec=" + vcodec + ",vb=" + vbrate
 							+ ",scale=1,deinterlace,"
 							+ samplerate + "}"
-							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=\"" + output + "\"}" + dup + "}";
+							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=" + output + "}" + dup + "}";
 			}
 			else if (acodec.Length > 0 && vcodec.Length == 0)
 			{
 				sout_opts = ":sout=#transcode{acodec=" + acodec + ",ab=" + abrate + ","
 							+ samplerate + "}"
-							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=\"" + output + "\"}" + dup + "}";
+							+ ":duplicate{dst=standard{access=file,mux=" + mux + ",dst=" + output + "}" + dup + "}";
 			}
 			else
 			{
-				sout_opts = ":sout=#duplicate{dst=standard{access=file,mux=" + mux + ",dst=\"" + output + "\"}" + dup + "}";
+				sout_opts = ":sout=#duplicate{dst=standard{access=file,mux=" + mux + ",dst=" + output + "}" + dup + "}";
 			}
 
 			vlc_trans = new VideoLan.VideoLanClient(pluginpath, opts);
