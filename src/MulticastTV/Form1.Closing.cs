@@ -37,18 +37,17 @@ namespace  MulticastTV
         /// Elapsed handler may run on a pool thread.
         /// </summary>
         private void TimerNetMonitor_Tick(object source, ElapsedEventArgs e) {
-            IPv4InterfaceStatistics interfaceStats = MulticastAdapter.GetIPv4Statistics();
-            long newValue = interfaceStats.BytesReceived;
+            long newValue = MulticastAdapter.GetIPv4Statistics().BytesReceived;
             // Bytes received since the last tick, times 8, divided by one million gives megabits
             // per tick, rounded to one decimal. For example, 2,500,000 bytes gives 20.0. This
             // reads as Mb/s only when the timer fires once a second.
-            this.speed =(float)Math.Round( (float)((newValue - this.bytesReceived) * 8 / 1000000.0f),1);
+            this.speed =(float)Math.Round( (newValue - this.bytesReceived) * 8 / 1000000.0f,1);
             this.bytesReceived = newValue;
         }
         private void TimerNetMonitorGui_Tick(object sender, System.EventArgs e) {
             this.toolStripStatusNetSpeed.Text =currentSpeed.ToString("0.0") + " Mb/s";
         }
-        private void cleatTtxGui() {
+        private void clearTtxGui() {
             this.label2.Visible = false;
             this.label2.Text = "TTX";
             this.teletextMode=false;
@@ -57,7 +56,7 @@ namespace  MulticastTV
         private void clearStripMenus() {
             this.toolStripStatusGeneralInfo.Text = "";
             this.toolStripStatusLabelVideoInfo.Text = "";
-            this.toolStripStatusLabelAudioChannels.Text = ""; ;
+            this.toolStripStatusLabelAudioChannels.Text = "";
             this.toolStripStatusSubsCount.Text = "";
             this.toolStripStatusAudioCount.Text = "";
         }
@@ -162,8 +161,7 @@ namespace  MulticastTV
                     vlc_rec = null;
                     Globals.RecInstanceCount--;
                 }
-                bool statontop = Properties.Settings.Default.AllwaysOnTop;
-                if (statontop) { this.TopMost = true; }
+                if (Properties.Settings.Default.AllwaysOnTop) { this.TopMost = true; }
                 else { this.TopMost = false; } // sometimes vlc clear stay on top state
             }
 

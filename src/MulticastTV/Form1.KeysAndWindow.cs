@@ -15,7 +15,7 @@ namespace MulticastTV
 {
 	public partial class Form1 : Form
 	{
-        public Point HiddemMousePos { get { return hiddenMousePos; } }
+        public Point HiddenMousePos { get { return hiddenMousePos; } }
         /// <summary>
         /// Records the guide entry selected in listView1. Each item's Tag is an object array: [0]
         /// start time, [2] channel name, [3] title, [4] source id.
@@ -757,7 +757,7 @@ namespace MulticastTV
                 {
                     cycleSubtitles();
                 }
-                m.Result = new IntPtr(0);
+                m.Result = IntPtr.Zero;
             }
             else
                 base.WndProc(ref m);

@@ -234,7 +234,7 @@ namespace MulticastTV
             //select node layering
             if (e.Button == MouseButtons.Right) treeView1.SelectedNode = e.Node;
             //epg call
-            if ((e.Button == MouseButtons.Left) && (Properties.Settings.Default.MouseSetChannel == 2) && (e.Button == System.Windows.Forms.MouseButtons.Left) && (Properties.Settings.Default.EnableEpgplugin))
+            if ((e.Button == MouseButtons.Left) && (Properties.Settings.Default.MouseSetChannel == 2) && (Properties.Settings.Default.EnableEpgplugin))
             {
 
                 ChannelData cd = (ChannelData)e.Node.Tag;
@@ -692,7 +692,7 @@ namespace MulticastTV
                 // The font scales with form height and is never below 8. For example, Height 1080
                 // with factor 1 gives 1080 / 24 = 45. Number entry uses /24, so it is drawn larger
                 // than the other messages, which use /32.
-                int fontsize = (int)Math.Max(8, (float)Height * Properties.Settings.Default.OsdSizeFactor / 24);
+                int fontsize = (int)Math.Max(8, Height * Properties.Settings.Default.OsdSizeFactor / 24);
                 OsdStart(numpadstr.ToString(), "left",
                     new Font("Verdana", fontsize, FontStyle.Bold | FontStyle.Italic),
                     Properties.Settings.Default.OSDcolor, fontsize, ovMessagetop,
@@ -702,7 +702,7 @@ namespace MulticastTV
 
         //osd draw
         //messages
-        private void notifyOSD(string cropar)
+        private void notifyOSD(string message)
         {
             if (!Visible) return;
             cPictSet = 0;
@@ -715,14 +715,14 @@ namespace MulticastTV
             {
                 int timeout = Properties.Settings.Default.OSDTImeout;
                 //disable OSD fade on playback Pause
-                if (cropar == MLmessages.Pause) timeout = Int32.MaxValue;
+                if (message == MLmessages.Pause) timeout = Int32.MaxValue;
 
                 osdshown = true;
                 // With Height 1080 and factor 1 this gives 1080 / 32 = 33.75, which truncates to
                 // 33.
-                int fontsize = (int)Math.Max(8, (float)Height * Properties.Settings.Default.OsdSizeFactor / 32);
+                int fontsize = (int)Math.Max(8, Height * Properties.Settings.Default.OsdSizeFactor / 32);
                 if (Properties.Settings.Default.WindowMode || Properties.Settings.Default.FullScreen)
-                    OsdStart(cropar, "left",
+                    OsdStart(message, "left",
                         new Font("Verdana", fontsize, FontStyle.Bold | FontStyle.Italic),
                         Properties.Settings.Default.OSDcolor, fontsize, ovMessagetop,
                         timeout, Properties.Settings.Default.OSDXposition, Properties.Settings.Default.OSDYposition);
@@ -730,8 +730,8 @@ namespace MulticastTV
         }
 
         //osd draw 
-        //rate
-        private void selectionOSD(string rate)
+        //selection
+        private void selectionOSD(string text)
         {
             if (!Visible) return;
 
@@ -740,8 +740,8 @@ namespace MulticastTV
             {
                 int timeout = 0;
                 osdshown = true;
-                int fontsize = (int)Math.Max(8, (float)Height * Properties.Settings.Default.OsdSizeFactor / 32);
-                OsdStart(rate, "left", new Font("Verdana", fontsize, FontStyle.Bold | FontStyle.Italic),
+                int fontsize = (int)Math.Max(8, Height * Properties.Settings.Default.OsdSizeFactor / 32);
+                OsdStart(text, "left", new Font("Verdana", fontsize, FontStyle.Bold | FontStyle.Italic),
                     Properties.Settings.Default.OSDcolor, fontsize, ovMessagetop,
                     timeout, Properties.Settings.Default.OSDXposition, Properties.Settings.Default.OSDYposition);
             }
@@ -762,7 +762,7 @@ namespace MulticastTV
                 // stacking on it.
                 OsdHideWindow();
                 osdshown = true;
-                int fontsize = (int)Math.Max(8, (float)Height * Properties.Settings.Default.OsdSizeFactor / 32);
+                int fontsize = (int)Math.Max(8, Height * Properties.Settings.Default.OsdSizeFactor / 32);
                 OsdStart(cname, "left", new Font("Verdana", fontsize, FontStyle.Bold | FontStyle.Italic),
                     Properties.Settings.Default.OSDcolor, fontsize, ovMessagetop,
                     Properties.Settings.Default.OSDTImeout, Properties.Settings.Default.OSDXposition, Properties.Settings.Default.OSDYposition);
@@ -780,7 +780,7 @@ namespace MulticastTV
             if (Properties.Settings.Default.OSDshow)
             {
                 osdshown = true;
-                int fontsize = (int)Math.Max(8, (float)Height * Properties.Settings.Default.OsdSizeFactor / 32);
+                int fontsize = (int)Math.Max(8, Height * Properties.Settings.Default.OsdSizeFactor / 32);
 
                 // Volume is drawn right-aligned and not italic, which keeps it apart from the
                 // left-aligned channel and message text.
@@ -842,7 +842,7 @@ namespace MulticastTV
         }
 
         //stop TimerEpg when the doubleClick event for treeview has elapsed;
-        private void TimerDataGrid_Tick(object sender, EventArgs e)
+        private void TimerEpgTreeview_Tick(object sender, EventArgs e)
         {
             // This ends the double-click window opened by treeView1_NodeMouseClick, so the next
             // single click clears the guide list again.
@@ -1017,10 +1017,9 @@ namespace MulticastTV
                 MulticastAdapter = interfaces.getAdapter(index);
                 if (MulticastAdapter != null)
                 {
-                    IPv4InterfaceStatistics tempMulticastAdapterStats = MulticastAdapter.GetIPv4Statistics();
                     // This is the starting received-byte count that the monitor timer is started
                     // after.
-                    bytesReceived = tempMulticastAdapterStats.BytesReceived;
+                    bytesReceived = MulticastAdapter.GetIPv4Statistics().BytesReceived;
                     initNetmeterTimer();
                 }
             }

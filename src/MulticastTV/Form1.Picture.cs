@@ -583,7 +583,7 @@ namespace MulticastTV
 
             // A ratio of exactly 1.0 means "no mask", and then both letterbox bands are hidden.
             // Any other value, including one wider than the panel, takes the band path.
-            if (curSettings.Mask == 1.0f || curSettings.Mask == 1.0f)
+            if (curSettings.Mask == 1.0f)
             {
                 if (this.panel2.Visible) this.panel2.Visible = false;
                 if (this.panel3.Visible) this.panel3.Visible = false;
@@ -852,8 +852,7 @@ namespace MulticastTV
             // The ratio is rounded to two decimals so that float quotients such as 4/3 can be
             // matched against literal menu values. For example, 4/3 rounds to 1.33 and 185/100 to
             // 1.85.
-            r = (float)Math.Round((double)r, 2);
-            string rstr = r.ToString("0.00");
+            r = (float)Math.Round(r, 2);
             if (r == 1.0f)
             {
                 noCropToolStripMenuItem4.CheckState = CheckState.Checked;
@@ -997,7 +996,7 @@ namespace MulticastTV
             // Comparing the rounded value against float literals only works because the literals
             // here are the same ones the menu handlers and cycleZoom pass in. A zoom value outside
             // that list checks no item and leaves czoom unchanged.
-            r = (float)Math.Round((double)r, 2);
+            r = (float)Math.Round(r, 2);
             // When a menu item is given, the click itself is the selection. The item is checked and
             // czoom synced as below, the layout is recomputed as cycleZoom does, the zoom goes to
             // VLC and the status text is cleared.

@@ -85,7 +85,7 @@ namespace MulticastTV
 
             clearDynamicMenus();
             clearStripMenus();
-            cleatTtxGui();
+            clearTtxGui();
 
             VlcMedia media;
             if (!cd.Ip.Contains("://"))	//if not URL add prefix
@@ -245,16 +245,16 @@ namespace MulticastTV
         }
 
         /// <summary>
-        /// The mask is drawn by the bars panel2 and panel3 (pictureDimensions); the cycle (b) shows
+        /// The mask is drawn by the bars panel2 and panel3 (pictureDimensions); the cycle (showOsd) shows
         /// the new ratio on the OSD.
         /// </summary>
-        private void setMask(float w, float h, bool b)
+        private void setMask(float w, float h, bool showOsd)
         {
             curSettings.Mask = w / h;
             uncheckMask();
             maskGuiUpdate(curSettings.Mask);
             pictureDimensions();
-            if (b) selectionOSD(MLmessages.Mask + ": " + curSettings.Mask.ToString("0.00"));
+            if (showOsd) selectionOSD(MLmessages.Mask + ": " + curSettings.Mask.ToString("0.00"));
         }
 
         private void vlcSetZoom(float zoom)
@@ -307,18 +307,18 @@ namespace MulticastTV
         }
 
         /// <summary>
-        /// b: chosen by the user, so it is kept for the channel.
+        /// byUser: chosen by the user, so it is kept for the channel.
         /// </summary>
-        private void setAudioTrack(int track, bool b)
+        private void setAudioTrack(int track, bool byUser)
         {
             player.AudioTrack = track;
-            if (b) curSettings.AudioPID = track;
+            if (byUser) curSettings.AudioPID = track;
         }
 
-        private void setSubtitles(int id, string name, bool b)
+        private void setSubtitles(int id, string name, bool byUser)
         {
             player.SubtitleTrack = id;
-            if (b)
+            if (byUser)
             {
                 curSettings.SubtitlesPID = id;
                 toolStripStatusGeneralInfo.Text = name;
@@ -381,7 +381,7 @@ namespace MulticastTV
             player.ToggleTeletext();
             if (teletextMode)
             {
-                cleatTtxGui();
+                clearTtxGui();
                 return;
             }
             teletextMode = true;
