@@ -334,7 +334,7 @@ namespace MulticastTV
 				}
 				else if (Settings.Default.EpgPopUpAlign == "center")
 				{
-					WindowLoc = WindowLoc = (parent.Width - WindowWidth) / 2 + parent.Location.X;// 中
+					WindowLoc = (parent.Width - WindowWidth) / 2 + parent.Location.X;// 中
 					if (WindowLoc <= 0)
 					{
 						WindowLoc = 0;
@@ -374,7 +374,7 @@ namespace MulticastTV
 			if (m.Msg == 0x8888 && Settings.Default.RemoteMode2)
 			{
 				PostMessage(parent.Handle, m.Msg, m.WParam.ToInt32(), m.LParam.ToInt32());
-				m.Result = new IntPtr(0);
+				m.Result = IntPtr.Zero;
 			}
 			else//Windows正常消息处理
 				base.WndProc(ref m);
@@ -598,8 +598,7 @@ namespace MulticastTV
 			{
 				// The right-mode width is fixed by eleven "l" glyphs whatever the text, so longer
 				// text is clipped.
-				Size TestWidth = TextRenderer.MeasureText("lllllllllll", font);
-				TextWidth = TestWidth.Width;
+				TextWidth = TextRenderer.MeasureText("lllllllllll", font).Width;
 			}
 			else
 			{
@@ -647,8 +646,7 @@ namespace MulticastTV
 		{
 			if (font != null)
 			{
-				float currentFontsize = font.Size;
-				if (currentFontsize != fontSize)
+				if (font.Size != fontSize)
 				{
 					font = new Font(
 						font.Name, fontSize, font.Style, font.Unit, font.GdiCharSet, font.GdiVerticalFont);
@@ -662,7 +660,7 @@ namespace MulticastTV
 			if (m.Msg == 0x8888 && Settings.Default.RemoteMode2)
 			{
 				PostMessage(parent.Handle, m.Msg, m.WParam.ToInt32(), m.LParam.ToInt32());
-				m.Result = new IntPtr(0);
+				m.Result = IntPtr.Zero;
 			}
 			else//Windows正常消息处理
 				base.WndProc(ref m);

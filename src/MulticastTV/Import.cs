@@ -114,7 +114,7 @@ namespace MulticastTV
 
         private static void FillDtFromM3u(string file, DataTable dt, ref bool NeedsAdditionalInfo)
         {
-            bool comment = false;
+            bool numberedNames = false;
             string line;
             int row = 1;
             int currChannel = 0;
@@ -171,10 +171,10 @@ namespace MulticastTV
                         if (loops == 0 && name.Contains("-") &&
                             Int32.TryParse(name.Split(delimiterChars4, 2)[0].Trim(), out result))
                         {
-                            comment = true;
+                            numberedNames = true;
                         }
 
-                        if (comment)
+                        if (numberedNames)
                         {
                             if (Int32.TryParse(name.Split(delimiterChars4, 2)[0].Trim(), out result))
                             {
@@ -183,7 +183,7 @@ namespace MulticastTV
                             }
                             else
                             {
-                                comment = false;
+                                numberedNames = false;
                             }
                         }
                         else

@@ -23,7 +23,7 @@ namespace MulticastTV
         {
             // Saves only rows whose sixth column is true, sorted by the third column. ToTable
             // keeps the "Menu" table name that restore looks up.
-            string filter = ChannelTable.menu.Tables["Menu"].Columns[5].ColumnName.ToString() + "= true";
+            string filter = ChannelTable.menu.Tables["Menu"].Columns[5].ColumnName + "= true";
             DataView dv = new DataView(ChannelTable.menu.Tables["Menu"], filter, ChannelTable.menu.Tables["Menu"].Columns[2].ColumnName, DataViewRowState.CurrentRows);
             dv.ToTable().WriteXml(file);
         }
@@ -92,13 +92,13 @@ namespace MulticastTV
             int buffersize = 1500;
             byte[] buffer = new byte[buffersize];
             byte[] copybuffer = new byte[buffersize];
-            int flags = 0;
+            int received = 0;
             IPAddress ip_addr;
             if (!IPAddress.TryParse(this.ip, out ip_addr))
                 return;
 
             IPEndPoint endPoint = new IPEndPoint(ip_addr, port);
-            EndPoint remoteEP = (EndPoint)endPoint;
+            EndPoint remoteEP = endPoint;
             // Linux hands a socket bound to an interface address no multicast datagrams; bound to
             // the group itself it receives only that group, joined on that interface below.
             IPEndPoint localEP = new IPEndPoint(Environment.OSVersion.Platform == PlatformID.Unix ? ip_addr : IPAddress.Parse(Globals.interfaceip), port);
@@ -108,7 +108,7 @@ namespace MulticastTV
             sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             try
             {
-                sock.Bind((EndPoint)localEP);
+                sock.Bind(localEP);
 
             }
             catch (SocketException ex)
@@ -150,7 +150,7 @@ namespace MulticastTV
             // nothing arrives within the timeout.
             try
             {
-                flags = sock.ReceiveFrom((byte[])buffer, buffer.Length, SocketFlags.None, ref remoteEP);
+                received = sock.ReceiveFrom(buffer, buffer.Length, SocketFlags.None, ref remoteEP);
             }
             catch (SocketException ex)
             {
@@ -161,7 +161,7 @@ namespace MulticastTV
                         sock.Close();
                         sock = null;
                     }
-                    flags = 0;
+                    received = 0;
                     return;
                 }
             }
@@ -187,12 +187,12 @@ namespace MulticastTV
                 return;
             }
             byte[] syncByte = BitConverter.GetBytes(0x47);
-            while (flags > 0)
+            while (received > 0)
             {
                 int offset = 0;
                 // A 1500-byte datagram carries up to seven 188-byte transport packets (7 × 188 =
                 // 1316). Only whole packets starting with sync byte 0x47 are copied.
-                for (int i = 0; i + 188 <= flags; i += 188)
+                for (int i = 0; i + 188 <= received; i += 188)
                 {
 
                     if (buffer[i] == syncByte[0])
@@ -212,7 +212,7 @@ namespace MulticastTV
                 fStream.Write(copybuffer, 0, offset);
                 try
                 {
-                    flags = sock.ReceiveFrom((byte[])buffer, buffer.Length, SocketFlags.None, ref remoteEP);
+                    received = sock.ReceiveFrom(buffer, buffer.Length, SocketFlags.None, ref remoteEP);
                 }
                 catch
                 {

@@ -118,20 +118,20 @@ namespace MulticastTV {
                     //if time is not passed
                     if (start.CompareTo(first) > 0 && start.CompareTo(second) < 0) {
                         nav2.MoveToParent();
-                        string[] containter;
+                        string[] container;
 
                         if (!needsort) {
-                            containter = new string[]{"","","",""}; 
+                            container = new string[]{"","","",""}; 
                         } else {
                             // The fifth element holds the start time as a sortable string for
                             // XmltvCompare.
-                            containter = new string[] { "", "", "", "", start.ToString("yyyyMMddHHmm") };
+                            container = new string[] { "", "", "", "", start.ToString("yyyyMMddHHmm") };
                         }
                         
                         //if in there put programme link in container #3, start in container #0
                         //container #4 is localtime (only for sorting)
-                        containter[3] = "http://localhost/" + start_string + ";sep" + chanid + ";sep" + chanName;
-                        containter[0] = start.ToString("HH:mm yyyy-MM-dd");
+                        container[3] = "http://localhost/" + start_string + ";sep" + chanid + ";sep" + chanName;
+                        container[0] = start.ToString("HH:mm yyyy-MM-dd");
                         //go to children
                         if(nav2.HasChildren) {
                             nav2.MoveToFirstChild();
@@ -139,17 +139,17 @@ namespace MulticastTV {
                         do {
                             //title is first, category next, thats the order in xmltv dtd
                             if (nav2.Name == "title") {
-                                containter[1] = nav2.Value;
+                                container[1] = nav2.Value;
                             }//we read all categories
                             else if (nav2.Name == "category") {
-                                if (containter[2] == "") {
-                                    containter[2] = nav2.Value;
+                                if (container[2] == "") {
+                                    container[2] = nav2.Value;
                                 } else {
-                                    containter[2] = containter[2] + ", " + nav2.Value;
+                                    container[2] = container[2] + ", " + nav2.Value;
                                 }
                             }
                         } while (nav2.MoveToNext());
-                        txt.Add(containter);
+                        txt.Add(container);
                         //sorting please
                         if (needsort) {
                             // The list is re-sorted after every add, which keeps it ordered at

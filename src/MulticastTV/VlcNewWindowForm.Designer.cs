@@ -63,10 +63,10 @@ namespace MulticastTV
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form4_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.VlcNewWindowForm_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.VlcNewWindowForm_FormClosed);
-            this.Load += new System.EventHandler(this.Form4_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form4_KeyDown);
+            this.Load += new System.EventHandler(this.VlcNewWindowForm_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.VlcNewWindowForm_KeyDown);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.VlcNewWindowForm_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.VlcNewWindowForm_MouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.VlcNewWindowForm_MouseUp);

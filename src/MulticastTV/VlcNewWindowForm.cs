@@ -35,7 +35,7 @@ namespace MulticastTV
 
         private string ar = "default";
 
-        private void Form4_Load(object sender, EventArgs e)
+        private void VlcNewWindowForm_Load(object sender, EventArgs e)
         {
             //setup window location and size
 
@@ -149,7 +149,7 @@ namespace MulticastTV
             this.WindowState = FormWindowState.Normal;
         }
 
-        private void Form4_KeyDown(object sender, KeyEventArgs e)
+        private void VlcNewWindowForm_KeyDown(object sender, KeyEventArgs e)
         {
             //custom key handle
             if (e.KeyData == Properties.Settings.Default.KeyMute)
@@ -190,7 +190,7 @@ namespace MulticastTV
             }
         }
 
-        private void Form4_FormClosing(object sender, FormClosingEventArgs e)
+        private void VlcNewWindowForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // stopAndClean is queued and then waited on, so the player references are dropped
             // before the settings are saved.
@@ -337,8 +337,7 @@ namespace MulticastTV
                                 // Only presses strictly inside the form's bounds are acted on.
                                 if (!(point.X <= 0 || point.X >= Width || point.Y <= 0 || point.Y >= Height))
                                 {
-                                    int xParam = m.WParam.ToInt32();
-                                    if (xParam == WM_RBUTTONDOWN)
+                                    if (m.WParam.ToInt32() == WM_RBUTTONDOWN)
                                     {
                                         this.Focus();
                                         contextMenuStrip1.Show(Cursor.Position);
@@ -362,14 +361,11 @@ namespace MulticastTV
             else if ((0x8888 == m.Msg) && (true == Properties.Settings.Default.RemoteMode2))
             {
                 //if in remote mode
-                int Message = 0x8888;
-                int WParam = (int)m.WParam;
-                int LParam = (int)m.LParam;
 
                 // Remote-control messages are reposted unchanged to the main window and marked
                 // handled here.
-                PostMessage(this.parent.Handle, Message, WParam, LParam);
-                m.Result = new IntPtr(0);
+                PostMessage(this.parent.Handle, m.Msg, m.WParam.ToInt32(), m.LParam.ToInt32());
+                m.Result = IntPtr.Zero;
             }
             else
             {

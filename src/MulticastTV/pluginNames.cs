@@ -205,12 +205,10 @@ namespace MulticastTV
         // обновляет файл имен после смены шаблона
         public static void savePluginNames()
         {
-            string temp_xmlfile = xmlfile;
-
             // An empty table is never written over a saved mapping.
-            if (pluginDt != null && pluginDt.Rows.Count > 0 && temp_xmlfile != "")
+            if (pluginDt != null && pluginDt.Rows.Count > 0 && xmlfile != "")
             {
-                pluginDt.WriteXml(temp_xmlfile);
+                pluginDt.WriteXml(xmlfile);
             }
 
         }
