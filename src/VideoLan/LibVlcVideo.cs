@@ -24,11 +24,5 @@ namespace VideoLan
 
         [DllImport("libvlc", EntryPoint = "libvlc_media_player_set_xwindow", CallingConvention = CallingConvention.Cdecl)]
         private static extern void set_xwindow(IntPtr p_mi, uint drawable);
-
-        /// <summary>
-        /// Get current video aspect ratio; the string is the caller's to free (libvlc_free), 0 if default
-        /// </summary>
-        [DllImport("libvlc", EntryPoint = "libvlc_video_get_aspect_ratio", CallingConvention = CallingConvention.Cdecl)]
-        public static extern IntPtr libvlc_video_get_aspect_ratio(IntPtr p_mi);
     }
 }

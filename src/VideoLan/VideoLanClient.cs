@@ -19,18 +19,17 @@ namespace VideoLan
         /// </summary>
         public VideoLanClient()
         {
-            String Path = AppDomain.CurrentDomain.BaseDirectory;
-            Initalize(Path, MulticastTV.Globals.vlcargs );
+            Initialize(AppDomain.CurrentDomain.BaseDirectory, MulticastTV.Globals.vlcargs );
         }
 
         public VideoLanClient(String VlcDirectory)
         {
-            Initalize(VlcDirectory, MulticastTV.Globals.vlcargs );
+            Initialize(VlcDirectory, MulticastTV.Globals.vlcargs );
         }
 
         public VideoLanClient(String VlcDirectory, String[] args)
         {
-            Initalize(VlcDirectory, args);
+            Initialize(VlcDirectory, args);
         }
         
         /// <summary>
@@ -60,7 +59,7 @@ namespace VideoLan
             p_instance = IntPtr.Zero;   // Instance released pointer set to zero
         }
 
-        private void Initalize(String VlcDirectory, String[] args)
+        private void Initialize(String VlcDirectory, String[] args)
         {
             RootPath = VlcDirectory;
 

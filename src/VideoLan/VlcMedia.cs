@@ -10,8 +10,7 @@ namespace VideoLan
         {
             get
             {
-                string p = LibVlcMedia.libvlc_media_get_mrl(p_media);
-                return p;
+                return LibVlcMedia.libvlc_media_get_mrl(p_media);
             }
         }
 
@@ -19,8 +18,7 @@ namespace VideoLan
         {
             get
             {
-                VlcMediaState state = LibVlcMedia.libvlc_media_get_state(p_media);
-                return state;
+                return LibVlcMedia.libvlc_media_get_state(p_media);
             }
         }
 
@@ -31,8 +29,7 @@ namespace VideoLan
         {
             get
             {
-                long length = LibVlcMedia.libvlc_media_get_duration(p_media);
-                return length;
+                return LibVlcMedia.libvlc_media_get_duration(p_media);
             }
         }
 
@@ -81,8 +78,7 @@ namespace VideoLan
 
         public string ReadMeta(VlcMeta tag)
         {
-            string meta = LibVlcMedia.libvlc_media_get_meta(p_media, tag);
-            return meta;
+            return LibVlcMedia.libvlc_media_get_meta(p_media, tag);
         }
     }
 }

@@ -183,7 +183,7 @@ namespace VideoLan
         /// </summary>
         public string AspectRatio
         {
-            get { return LibVlcCore.TakeString(LibVlcVideo.libvlc_video_get_aspect_ratio(p_mi)); }
+            get { return LibVlcCore.TakeString(LibVlcVideoControls.libvlc_video_get_aspect_ratio(p_mi)); }
             set { LibVlcVideoControls.libvlc_video_set_aspect_ratio(p_mi, value); }
         }
 
