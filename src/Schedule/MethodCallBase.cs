@@ -23,8 +23,7 @@ namespace Schedule
 			// Reset first so every execution fills parameters from the start. Without it a second
 			// call would continue where the first stopped.
 			ParamList.reset();
-			object [] ret = ParamList.GetParameters(Method);
-			return(ret);
+			return(ParamList.GetParameters(Method));
 		}
         // get a parameter List with parameters for the given method. An extra paramterSetter object is given
         // for use after the ParameterSetterList. The parameters of this setter are used as a last resort
@@ -33,8 +32,7 @@ namespace Schedule
 			// Only the list is reset. The extra setter is used as passed, so resetting it is up to
 			// the caller.
 			ParamList.reset();
-			object [] ret = ParamList.GetParameters(Method, Params);
-			return(ret);
+			return(ParamList.GetParameters(Method, Params));
 		}
 	}
 }
