@@ -227,9 +227,9 @@ namespace MulticastTV
 			int cw = this.ClientRectangle.Width, ch = this.ClientRectangle.Height;
 			// Track is inset 3% each side and is 4 px tall, centred vertically. At 512x64 it is
 			// x=15, y=30, width 512 - 30 = 482.
-			Rectangle timerect1 = new Rectangle((int)(float)(cw * 0.03), (int)(float)(ch / 2) - 2, (int)(float)cw - (int)(float)(cw * 0.06), 4);
+			Rectangle timerect1 = new Rectangle((int)(float)(cw * 0.03), ch / 2 - 2, cw - (int)(float)(cw * 0.06), 4);
 			// Filled part width, e.g. 0.25 * (512 - 30.72) = 120 px.
-			Rectangle timerect2 = new Rectangle((int)(float)(cw * 0.03), (int)(float)(ch / 2) - 2, (int)(percent * (cw - cw * 0.06)), 4);
+			Rectangle timerect2 = new Rectangle((int)(float)(cw * 0.03), ch / 2 - 2, (int)(percent * (cw - cw * 0.06)), 4);
 
 			// LinearGradientBrush throws on a rectangle with zero width or height, so nothing is
 			// painted until the form and the bar track both have a size.
@@ -260,19 +260,19 @@ namespace MulticastTV
 				format_2.Trimming = StringTrimming.EllipsisCharacter;
 
 				// Font size is 18.75% of the height, so 64 px gives 12.
-				Font font = new Font("Verdana", (float)ch * 0.1875f, FontStyle.Bold);
+				Font font = new Font("Verdana", ch * 0.1875f, FontStyle.Bold);
 				// The top half holds the clock and the bottom half the minutes left, both
 				// right-aligned. Titles take the left 75%.
-				Rectangle rect1 = new Rectangle(0, 1, (int)(float)cw - (int)(float)(cw * 0.03), (int)(float)(ch / 2) + 1);
+				Rectangle rect1 = new Rectangle(0, 1, cw - (int)(float)(cw * 0.03), ch / 2 + 1);
 				e.Graphics.DrawString(time, font, Brushes.White, rect1, format_1);
 
-				Rectangle rect2 = new Rectangle(0, (int)(float)(ch / 2) + 1, (int)(float)cw - (int)(float)(cw * 0.03), (int)(float)(ch / 2));
+				Rectangle rect2 = new Rectangle(0, ch / 2 + 1, cw - (int)(float)(cw * 0.03), ch / 2);
 				e.Graphics.DrawString(diff, font, Brushes.White, rect2, format_1);
 
-				Rectangle rect3 = new Rectangle((int)(float)(cw * 0.03), 1, (int)(float)(cw * 0.75), (int)(float)(ch / 2) + 1);
+				Rectangle rect3 = new Rectangle((int)(float)(cw * 0.03), 1, (int)(cw * 0.75), ch / 2 + 1);
 				e.Graphics.DrawString(itema, font, Brushes.White, rect3, format_2);
 
-				Rectangle rect4 = new Rectangle((int)(float)(cw * 0.03), (int)(float)(ch / 2) + 1, (int)(float)(cw * 0.75), (int)(float)(ch / 2));
+				Rectangle rect4 = new Rectangle((int)(float)(cw * 0.03), ch / 2 + 1, (int)(cw * 0.75), ch / 2);
 				e.Graphics.DrawString(itemb, font, Brushes.White, rect4, format_2);
 				font.Dispose();
 				format_1.Dispose();
@@ -313,7 +313,7 @@ namespace MulticastTV
 				StartPosition = FormStartPosition.Manual;
 
 				// Popup width is a percentage of the parent width, capped at the parent width.
-				float WindowWidth = (float)Settings.Default.EpgPopUpWidthPercent / 100 * (float)parent.Width;
+				float WindowWidth = (float)Settings.Default.EpgPopUpWidthPercent / 100 * parent.Width;
 
 				if (WindowWidth > parent.Width)
 				{
@@ -603,7 +603,7 @@ namespace MulticastTV
 			else
 			{
 				// The extra "l" adds one narrow glyph of slack to the measured width.
-				TextWidth = (int)TextRenderer.MeasureText(input + "l", font).Width;
+				TextWidth = TextRenderer.MeasureText(input + "l", font).Width;
 			}
 
 			// Position is relative to the parent's top-left. Width stays between 1 and the parent
