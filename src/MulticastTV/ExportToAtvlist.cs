@@ -24,10 +24,10 @@ namespace MulticastTV
             sortedTable.Sort = "Chan";
             foreach (DataRowView dr in sortedTable)
             {
-                string atsc = dr[0].ToString();
+                string ip = dr[0].ToString();
                 int num = (int)dr[1];
                 string name = dr[2].ToString();
-                string freq = dr[4].ToString();
+                string audio = dr[4].ToString();
                 string group = dr[3].ToString();
                 string locked = "LOCKED=0";
 
@@ -35,11 +35,11 @@ namespace MulticastTV
                 // numbered 0 is appended to the previous line, or starts the first one.
                 if ((chan != num && num != 0) || channels.Length == 0) // first time and channel number changed
                 {
-                    channels.Append("\r\nCHANNEL="+num.ToString()+";NAME="+name+";"+locked+";GROUP="+group+";AUDIO="+freq+"+"+atsc);
+                    channels.Append("\r\nCHANNEL="+num.ToString()+";NAME="+name+";"+locked+";GROUP="+group+";AUDIO="+audio+"+"+ip);
                 }
                 else //same channel, more sources
                 {
-                    channels.Append("," + freq + "+" + atsc);
+                    channels.Append("," + audio + "+" + ip);
                 }
                 chan = num;
             }

@@ -25,31 +25,31 @@ namespace MulticastTV {
                     ip = "\"" + ip + "\"";
                 }
                 int num = (int)drv[1];
-                string tvsname = drv[2].ToString();
-                if (tvsname.Contains(",")) {
-                    tvsname = tvsname.Replace("\"", "");
-                    tvsname = "\"" + tvsname + "\"";
-                }
-                string name = drv[4].ToString();
+                string name = drv[2].ToString();
                 if (name.Contains(",")) {
                     name = name.Replace("\"", "");
                     name = "\"" + name + "\"";
+                }
+                string language = drv[4].ToString();
+                if (language.Contains(",")) {
+                    language = language.Replace("\"", "");
+                    language = "\"" + language + "\"";
                 }
                 string group = drv[3].ToString();
                 if (group.Contains(",")) {
                     group = group.Replace("\"", "");
                     group = "\"" + group + "\"";
                 }
-                // Language is always written as "0", so the quoting below never applies.
-                string lang = "0";
-                if (lang.Contains(",")) {
-                    lang = lang.Replace("\"", "");
-                    lang = "\"" + lang + "\"";
+                // Locked is always written as "0", so the quoting below never applies.
+                string locked = "0";
+                if (locked.Contains(",")) {
+                    locked = locked.Replace("\"", "");
+                    locked = "\"" + locked + "\"";
                 }
 
                 // Header order is Channel,Name,Locked,Group,Language,Ip, and the values fill those
                 // columns in that order.
-                sb.Append(num.ToString() + "," + tvsname + "," + lang + "," + group + "," + name + "," + ip + "\r\n");
+                sb.Append(num.ToString() + "," + name + "," + locked + "," + group + "," + language + "," + ip + "\r\n");
 
             }
 

@@ -27,15 +27,15 @@ namespace MulticastTV
             foreach (DataRowView drv in dv)
             {
                 // Columns are read by position: 0 address, 1 channel number (must hold an int, or
-                // the cast throws), 2 name, 4 group.
+                // the cast throws), 2 name, 4 audio.
                 string addr = drv[0].ToString();
                 int chn = (int)drv[1];
                 string name = drv[2].ToString();
-                string group = drv[4].ToString();
+                string audio = drv[4].ToString();
                 // A row gets the plain title only if its number and its name both differ from the
-                // previous row and its number is not 0. Otherwise the group is added, e.g. a
-                // second row for channel 5 becomes "5 - News (Sport)". Channel 0 rows always get
-                // the group.
+                // previous row and its number is not 0. Otherwise the audio is added, e.g. a
+                // second row for channel 5 becomes "5 - News (eng)". Channel 0 rows always get
+                // the audio.
                 if ((chan != chn) && (lastname != name) && chn!=0)
                 {
                     stream.WriteLine("#EXTINF:0," + chn + " - " + name);
@@ -52,7 +52,7 @@ namespace MulticastTV
                 }
                 else
                 {
-                    stream.WriteLine("#EXTINF:0," + chn + " - " + name + " (" + group + ")");
+                    stream.WriteLine("#EXTINF:0," + chn + " - " + name + " (" + audio + ")");
                     if (!(addr.Contains("://")))
                     {
                         stream.WriteLine(Properties.Settings.Default.PlaylistPrefix + addr);

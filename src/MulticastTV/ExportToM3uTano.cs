@@ -96,9 +96,7 @@ namespace MulticastTV {
                         }
                         string firstletter = word.Substring(0, 1);
 
-                        string result = firstletter.ToUpper() + word.Remove(0, 1) + ",";
-
-                        final += result;
+                        final += firstletter.ToUpper() + word.Remove(0, 1) + ",";
                     }
                     final = final.Trim(",".ToCharArray());
                     return final;
@@ -106,8 +104,7 @@ namespace MulticastTV {
                 } else {
                     string firstletter = input.Substring(0, 1);
 
-                    string result = firstletter.ToUpper() + input.Remove(0, 1);
-                    return result;
+                    return firstletter.ToUpper() + input.Remove(0, 1);
                 }
 
 

@@ -24,7 +24,7 @@ namespace MulticastTV
                 string ip = drv[0].ToString();
                 int num = (int)drv[1];
                 string tvsname = drv[2].ToString();
-                string name = drv[4].ToString();
+                string audio = drv[4].ToString();
                     // A number differing from the previous row's is treated as unique, so only the
                     // second and later rows of a repeated number get the name suffix; number 0
                     // always takes the suffix branch.
@@ -34,8 +34,8 @@ namespace MulticastTV
                         sw.WriteLine("new " + tvsname.Replace(" ", "") + " vod enabled ");
                         sw.WriteLine("setup " + tvsname.Replace(" ", "") + " input udp://@" + ip);
                 } else {
-                        sw.WriteLine("new " + tvsname.Replace(" ", "") + "(" + name.Replace(" ", "") + ") vod enabled ");
-                        sw.WriteLine("setup " + tvsname.Replace(" ", "") + "(" + name.Replace(" ", "") + ") input udp://@" + ip);
+                        sw.WriteLine("new " + tvsname.Replace(" ", "") + "(" + audio.Replace(" ", "") + ") vod enabled ");
+                        sw.WriteLine("setup " + tvsname.Replace(" ", "") + "(" + audio.Replace(" ", "") + ") input udp://@" + ip);
                 }
                  channelnum = num;
             }
@@ -57,10 +57,9 @@ namespace MulticastTV
 
             foreach (DataRowView drv in dv)
             {
-                string group = drv[0].ToString();
                 int num = (int)drv[1];
                 string name = drv[2].ToString();
-                string groupname = drv[4].ToString();
+                string audio = drv[4].ToString();
                 
                     // The first row of a repeated number keeps the plain name; later rows add the
                     // column-4 value in brackets to keep entries apart.
@@ -71,8 +70,8 @@ namespace MulticastTV
                     }
                     else
                     {
-                        sw.WriteLine("#EXTINF:-1," + num + " - " + name + " (" + groupname +")");
-                        sw.WriteLine("rtsp://" + rtpip + "/" + name.Replace(" ", "") + "("+groupname.Replace(" ", "")+")" );
+                        sw.WriteLine("#EXTINF:-1," + num + " - " + name + " (" + audio +")");
+                        sw.WriteLine("rtsp://" + rtpip + "/" + name.Replace(" ", "") + "("+audio.Replace(" ", "")+")" );
                     }
                     channelnum = num;
                 }
