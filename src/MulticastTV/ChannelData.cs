@@ -12,13 +12,13 @@ namespace MulticastTV
         private string node;
         private bool locked;
 
-        public ChannelData(string url, string name, int mcport, string Src, bool prot, bool fav)
+        public ChannelData(string url, string name, int num, string node, bool locked, bool fav)
         {
             this.ip = url;
             this.name = name;
-            this.num = mcport;
-            this.node = Src;
-            this.locked = prot;
+            this.num = num;
+            this.node = node;
+            this.locked = locked;
         }
 
         public string Ip

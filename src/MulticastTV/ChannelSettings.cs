@@ -146,7 +146,7 @@ namespace MulticastTV
         public static void saveToFile()
         {
             StringBuilder b = new StringBuilder();
-            StreamWriter sr = File.CreateText(file);
+            StreamWriter sw = File.CreateText(file);
             foreach (ChannelSetting cset in _list)
             {
                 // bool.ToString ignores the provider and writes True or False, which bool.TryParse
@@ -169,8 +169,8 @@ namespace MulticastTV
                 // Each setting ends with a line break, so ReadLine returns one setting per call.
                 b.Append(Environment.NewLine);
             }
-            sr.Write(b.ToString());
-            sr.Close();
+            sw.Write(b.ToString());
+            sw.Close();
         }
     }
 }

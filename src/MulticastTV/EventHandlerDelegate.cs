@@ -6,5 +6,5 @@ namespace MulticastTV
     /// <summary>
     /// Callback taking two Keys values and returning nothing.
     /// </summary>
-    public delegate void EventHandlerDelegate(Keys a, Keys b);
+    public delegate void EventHandlerDelegate(Keys keyCode, Keys keyData);
 }

@@ -45,8 +45,6 @@ namespace MulticastTV
         [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
         protected override void WndProc(ref Message m)
         {
-            bool handled = false;
-
             MouseButtons button = MouseButtons.None;
 
             switch (m.Msg)
@@ -80,8 +78,7 @@ namespace MulticastTV
                 HiWord(m.LParam.ToInt32()),
                 LoWord(m.LParam.ToInt32()), 0);
 
-            handled = e.Handled;
-            if (handled)
+            if (e.Handled)
             {
                 // A message marked handled is blanked and never reaches base.WndProc.
                 m.Msg = 0;

@@ -50,7 +50,7 @@ namespace MulticastTV
             this.Icon = null;
             this.Name = "Report";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.Report_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -14,7 +14,7 @@ namespace MulticastTV
         /// Builds the support report once, when the form loads. Each entry in the array becomes one
         /// line of the text box.
         /// </summary>
-        private void Form2_Load(object sender, EventArgs e)
+        private void Report_Load(object sender, EventArgs e)
         {
             Interfaces intf = new Interfaces();
 

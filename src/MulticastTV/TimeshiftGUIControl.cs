@@ -13,10 +13,6 @@ namespace MulticastTV
     {
         Font scaleFont = new Font(Control.DefaultFont, FontStyle.Bold);
 
-        private void TimeShiftGUIControl()
-        {
-        }
-        
         protected override void OnPaint(PaintEventArgs e)
         {
             // Integer math, so a 200 px wide control gives 200 * 90 / 100 = 180 px of solid fill.
@@ -32,7 +28,6 @@ namespace MulticastTV
 
             
             Pen barPenGray = new Pen(Color.Gray, 1f);
-            SolidBrush barBrushLightGreen = new SolidBrush(Color.LightGray);
 
             e.Graphics.DrawRectangle(barPenGray, recScalebar);
             
